@@ -1,0 +1,9 @@
+namespace Motor.Model
+{
+    /// <summary>
+    /// 查询参数模型基类
+    /// </summary>
+    public class ParmaterModel
+    {
+    }
+}
