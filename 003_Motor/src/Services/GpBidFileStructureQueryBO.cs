@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Motor.Services.Base;
 using Motor.Model;
-using Motor.Services.Observer;
 using Motor.Services.Interface;
 
 namespace Motor.Services

@@ -15,7 +15,7 @@ namespace Motor.Services
         /// <param name="token"></param>
         /// <param name="gsId"></param>
         /// <returns></returns>
-        public Motor.Model.GpSectionInfoGetBO GetModel(string token, long gsId)
+        public Motor.Model.GpSectionMakeTdrFileQueryBO GetModel(string token, long gsId)
         {
             try
             {
@@ -24,7 +24,7 @@ namespace Motor.Services
                 JObject jObject = JObject.Parse(jsonStr.ToString());
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
-                    Motor.Model.GpSectionInfoGetBO model = JsonConvert.DeserializeObject<Motor.Model.GpSectionInfoGetBO>(jObject["data"].ToString());
+                    Motor.Model.GpSectionMakeTdrFileQueryBO model = JsonConvert.DeserializeObject<Motor.Model.GpSectionMakeTdrFileQueryBO>(jObject["data"].ToString());
                     return model;
                 }
                 else

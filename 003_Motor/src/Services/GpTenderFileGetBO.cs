@@ -4,7 +4,6 @@ using Motor.Services.Base;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Motor.Services.Interface;
-using Motor.Services.Observer;
 
 namespace Motor.Services
 {

@@ -16,7 +16,7 @@ namespace Motor.Services
         /// <param name="token"></param>
         /// <param name="gbaId"></param>
         /// <returns></returns>
-        public Motor.Model.GpWsBidFileMakeQueryBO GetModel(string token, long gbaId)
+        public Motor.Model.GpWsBidApplyMakeBidFileQueryBO GetModel(string token, long gbaId)
         {
             try
             {
@@ -25,7 +25,7 @@ namespace Motor.Services
                 JObject jObject = JObject.Parse(jsonStr.ToString());
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
-                    Motor.Model.GpWsBidFileMakeQueryBO gpwsbidfilemakequerybo = JsonConvert.DeserializeObject<Motor.Model.GpWsBidFileMakeQueryBO>(jObject["data"].ToString());
+                    Motor.Model.GpWsBidApplyMakeBidFileQueryBO gpwsbidfilemakequerybo = JsonConvert.DeserializeObject<Motor.Model.GpWsBidApplyMakeBidFileQueryBO>(jObject["data"].ToString());
                     return gpwsbidfilemakequerybo;
                 }
                 else

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Motor.Services.Interface
+{
+    public interface IGpEvalInfoGetBO
+    {
+        List<Motor.Model.GpEvalInfoGetBO> GetList(string token, long? gsId);
+    }
+}

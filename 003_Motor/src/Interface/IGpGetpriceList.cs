@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Motor.Services.Interface
+{
+    public interface IGpGetpriceList
+    {
+        List<Motor.Model.GpGetpriceList> GetListByAll(string token);
+    }
+}
