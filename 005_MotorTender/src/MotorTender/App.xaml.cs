@@ -29,9 +29,7 @@ namespace MotorTender {
     /// <summary>
     /// App
     /// </summary>
-    public class App : System.Windows.Application {
-        
-        private bool _contentLoaded;
+    public partial class App : System.Windows.Application {
         
         /// <summary>
         /// 注册全局异常处理
@@ -91,43 +89,6 @@ namespace MotorTender {
                 Console.WriteLine("异常类型：{0}{1}来自：{2}{3}异常内容：{4}", ex.GetType(), Environment.NewLine, ex.Source, Environment.NewLine, ex.Message);
             }
             e.SetObserved();
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            
-            #line 9 "..\..\App.xaml"
-            this.StartupUri = new System.Uri("LoginWindow.xaml", System.UriKind.Relative);
-            
-            #line default
-            #line hidden
-            System.Uri resourceLocater = new System.Uri("/MotorInvitationTender;component/app.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\App.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        /// <summary>
-        /// Application Entry Point.
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.STAThreadAttribute()]
-        public static void Main() {
-            MotorTender.App app = new MotorTender.App();
-            app.InitializeComponent();
-            app.Run();
         }
     }
 }

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Motor.Controls
+{
+    /// <summary>
+    /// 按钮
+    /// </summary>
+    public class FButton : Button
+    {
+    }
+}
