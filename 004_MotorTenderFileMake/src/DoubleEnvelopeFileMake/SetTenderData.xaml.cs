@@ -29,6 +29,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
         /// </summary>
         private void SetTenderingPrice_Loaded(object sender, RoutedEventArgs e)
         {
+            this.model.InitializeCommand.Execute(null);
             getRMBUpper();
             getTaxPrice();
             getNoTaxRMBUpper();

@@ -18,5 +18,15 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
 	    private void btnCancel_Click(object sender, RoutedEventArgs e)
 	    {
 	    }
+
+        private void WindowBase_Loaded(object sender, RoutedEventArgs e)
+        {
+            ((UCEncryptionBidFileViewModel)this.DataContext).InitializeCommand.Execute(null);
+        }
+
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ((UCEncryptionBidFileViewModel)this.DataContext).ComBoxSelectionChangedCommand.Execute(null);
+        }
 	}
 }

@@ -32,6 +32,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
 
 	    private void UserControl_Loaded(object sender, RoutedEventArgs e)
 	    {
+            ((GpBidFileStructureQueryBOViewModel)this.DataContext).InitializeCommand.Execute(null);
         }
 	}
 }

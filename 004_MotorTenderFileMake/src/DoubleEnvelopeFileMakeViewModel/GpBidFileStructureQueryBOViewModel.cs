@@ -31,7 +31,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
         private Grid gridHeader;
 
-        private List<GpEvalInfoGetBO> _GpEvalInfoGetBOList;
+        private List<Motor.Model.GpEvalInfoGetBO> _GpEvalInfoGetBOList;
         private MakeBidFileStateDisplay _makeBidFileStateDisplay;
         private Visibility _visibilityLoadingWait;
         private Visibility _visibilityPDFControl;
@@ -150,7 +150,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
         #region 属性
 
-        public List<GpEvalInfoGetBO> GpEvalInfoGetBOList
+        public List<Motor.Model.GpEvalInfoGetBO> GpEvalInfoGetBOList
         {
             get { return _GpEvalInfoGetBOList; }
             set
@@ -384,7 +384,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                         // CommonAttributes.evalList untouched. Edits to tree items must therefore
                         // be copied back by gseiId.
                         var evalInfoGetBOList2 =
-                            JArray.FromObject(evalInfoGetBOList).ToObject<List<GpEvalInfoGetBO>>();
+                            JArray.FromObject(evalInfoGetBOList).ToObject<List<Motor.Model.GpEvalInfoGetBO>>();
                         this.GpEvalInfoGetBOList = TreeUtil.GetTreeView(evalInfoGetBOList2);
 
                         // 展示
@@ -443,7 +443,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                             .Where(o => o.sealNo == 2)
                             .ToList();
                         var evalInfoGetBOList2 =
-                            JArray.FromObject(evalInfoGetBOList).ToObject<List<GpEvalInfoGetBO>>();
+                            JArray.FromObject(evalInfoGetBOList).ToObject<List<Motor.Model.GpEvalInfoGetBO>>();
                         this.GpEvalInfoGetBOList = TreeUtil.GetTreeView(evalInfoGetBOList2);
 
                         // 展示
@@ -564,7 +564,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             // CurrPage below -1 links nothing.
             if (currPage <= 0) return;
 
-            var evalInfoGetBO = param as GpEvalInfoGetBO;
+            var evalInfoGetBO = param as Motor.Model.GpEvalInfoGetBO;
             // The parameter is a tree copy (see ShowFirstBidFile), so setting it only updates the
             // display. The loop below updates the shared list that is saved and checked.
             evalInfoGetBO.pageNumber = currPage;

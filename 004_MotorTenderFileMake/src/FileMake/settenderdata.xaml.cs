@@ -31,6 +31,7 @@ namespace Motor.TenderFileMake.FileMake
         /// <param name="e"></param>
         private void SetTenderingPrice_Loaded(object sender, RoutedEventArgs e)
         {
+            model.InitializeCommand.Execute(null);
             getRMBUpper();
             getTaxPrice();
             getNoTaxRMBUpper();

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Motor.Controls;
-using Motor.Oper;
 using Motor.TenderFileMake.ViewModel;
 
 namespace Motor.TenderFileMake.FileMake
@@ -27,6 +26,16 @@ namespace Motor.TenderFileMake.FileMake
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
 
+        }
+
+        private void WindowBase_Loaded(object sender, RoutedEventArgs e)
+        {
+            ((UCEncryptionBidFileViewModel)this.DataContext).InitializeCommand.Execute(null);
+        }
+
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ((UCEncryptionBidFileViewModel)this.DataContext).ComBoxSelectionChangedCommand.Execute(null);
         }
     }
 }

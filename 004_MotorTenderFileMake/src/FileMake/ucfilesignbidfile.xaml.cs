@@ -1,5 +1,4 @@
 using Motor.Controls;
-using Motor.Oper;
 using Motor.TenderFileMake.ViewModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -49,6 +49,7 @@ namespace Motor.TenderFileMake.FileMake
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            ((GpBidFileStructureQueryBOViewModel)this.DataContext).InitializeCommand.Execute(null);
         }
         #endregion
     }

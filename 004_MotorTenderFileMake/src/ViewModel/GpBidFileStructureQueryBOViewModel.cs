@@ -31,7 +31,7 @@ namespace Motor.TenderFileMake.ViewModel
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
         private static extern uint GetTickCount();
 
-        GpBidFileStructureQueryBO gpBidFileStructureQueryBO = new GpBidFileStructureQueryBO();
+        Motor.Services.GpBidFileStructureQueryBO gpBidFileStructureQueryBO = new Motor.Services.GpBidFileStructureQueryBO();
         Motor.Services.GpWsBidFileMakeQueryBO gpWsBidFileMakeQueryBO = new Motor.Services.GpWsBidFileMakeQueryBO();
         UploadFile uploadFile = new UploadFile();
         Motor.Services.GpWsBidPriceInfoDTO gpWsBidPriceInfoDTO = new Motor.Services.GpWsBidPriceInfoDTO();
@@ -56,8 +56,8 @@ namespace Motor.TenderFileMake.ViewModel
 
         #region 属性
 
-        List<GpEvalInfoGetBO> _GpEvalInfoGetBOList = null;
-        public List<GpEvalInfoGetBO> GpEvalInfoGetBOList
+        List<Motor.Model.GpEvalInfoGetBO> _GpEvalInfoGetBOList = null;
+        public List<Motor.Model.GpEvalInfoGetBO> GpEvalInfoGetBOList
         {
             get
             {
@@ -296,7 +296,7 @@ namespace Motor.TenderFileMake.ViewModel
             {
                 return;
             }
-            GpEvalInfoGetBO gpEvalInfoGetBO = param as GpEvalInfoGetBO;
+            Motor.Model.GpEvalInfoGetBO gpEvalInfoGetBO = param as Motor.Model.GpEvalInfoGetBO;
             gpEvalInfoGetBO.pageNumber = pageNumber;
             // The same page number is written to every entry sharing the gseiId so the saved
             // relation file matches the tree item.
@@ -505,7 +505,7 @@ namespace Motor.TenderFileMake.ViewModel
                 this.isFileSignatureCommand = false;
                 this.isExportSignBidFileCommand = false;
 
-                Motor.Model.GpWsBidFileMakeQueryBO gpWsBidFileMakeQueryBO = this.gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
+                Motor.Model.GpWsBidApplyMakeBidFileQueryBO gpWsBidFileMakeQueryBO = this.gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
                 // Only bid states 0 and -1 allow editing; any other state shows the finished label
                 // and keeps every step disabled.
                 if (gpWsBidFileMakeQueryBO.bidState == 0 || gpWsBidFileMakeQueryBO.bidState == -1)
@@ -574,7 +574,7 @@ namespace Motor.TenderFileMake.ViewModel
             // copies, so tree edits do not touch evalList directly.
             var parentList = CommonAttributes.evalList.Where(o => o.sealNo == 0).ToList();
 
-            List<GpEvalInfoGetBO> tempList = JArray.FromObject(parentList).ToObject<List<GpEvalInfoGetBO>>();
+            List<Motor.Model.GpEvalInfoGetBO> tempList = JArray.FromObject(parentList).ToObject<List<Motor.Model.GpEvalInfoGetBO>>();
             this.GpEvalInfoGetBOList = TreeUtil.GetTreeView(tempList);
         }
 
