@@ -355,18 +355,18 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                         isShowFirstBidFile = true;
                         isShowSecondBidFile = false;
 
-                        // Preference order: signed view copy, then the other listed case, then the
-                        // raw first PDF. If none exists the document is closed, so a stale file is
+                        // Preference order: signed view copy, then the sealed file, then the raw
+                        // first PDF. If none exists the document is closed, so a stale file is
                         // never left on screen.
                         if (filePathManager.ExistFirstSignBidFileViewPdfPath(CommonAttributes.parmaterModel))
                         {
                             var FirstSignBidFileViewPdfPath = filePathManager.GetFirstSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
                             axHWPostil.LoadFile(FirstSignBidFileViewPdfPath);
                         }
-                        else if (filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
+                        else if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
-                            var FirstSignBidFileViewPdfPath = filePathManager.GetFirstSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
-                            axHWPostil.LoadFile(FirstSignBidFileViewPdfPath);
+                            var FirstSignBidFilePdfPath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                            axHWPostil.LoadFile(FirstSignBidFilePdfPath);
                         }
                         else if (filePathManager.ExistFirstBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
@@ -425,10 +425,10 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                             var SecondSignBidFileViewPdfPath = filePathManager.GetSecondSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
                             axHWPostil.LoadFile(SecondSignBidFileViewPdfPath);
                         }
-                        else if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel))
+                        else if (filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
-                            var SecondSignBidFileViewPdfPath = filePathManager.GetSecondSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
-                            axHWPostil.LoadFile(SecondSignBidFileViewPdfPath);
+                            var SecondSignBidFilePdfPath = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                            axHWPostil.LoadFile(SecondSignBidFilePdfPath);
                         }
                         else if (filePathManager.ExistSecondBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
@@ -734,8 +734,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                             }
                             else
                             {
-                                var FirstFilePath = filePathManager.GetFirstBidFilePdfPath(CommonAttributes.parmaterModel);
-                                axHWPostil.LoadFile(FirstFilePath);
+                                axHWPostil.LoadFile(SecondFilePath);
                             }
                         }
                     }));
@@ -866,13 +865,13 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                     // package's price info.
                     if (gpWsBidPriceInfoDTO.bidPriceApuId != null)
                     {
-                        var pdfPath1 = filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                        var pdfPath1 = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
 
-                        var BidfilePath = filePathManager.GetBidFilePdfPath(CommonAttributes.parmaterModel);
-                        if (filePathManager.ExistSignBidFilePdfPath(CommonAttributes.parmaterModel))
+                        var BidfilePath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                        if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel) && filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
-                            // The bid file is uploaded first, and the tender PDF only if that
-                            // succeeds, so a failed first upload never sends the second.
+                            // The first envelope's sealed file is uploaded first, and the second
+                            // envelope's only if that succeeds, so a failed first upload never sends the second.
                             bool isUploaded = uploadFile.UploadBidFile(CommonAttributes.userLogin.token,  CommonAttributes.parmaterModel.gbaId.Value, BidfilePath);
 
                             if (isUploaded == true)

@@ -1,6 +1,6 @@
 using Motor.Communal;
 using Motor.Services;
-using Motor.TenderFileMake.FileMake;
+using Motor.TenderFileMake.DoubleEnvelopeFileMake;
 using System;
 using System.IO;
 using System.Windows;

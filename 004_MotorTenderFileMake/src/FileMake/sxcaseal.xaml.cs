@@ -102,14 +102,15 @@ namespace Motor.TenderFileMake.FileMake
             if (!this.axHWPostil.IsDisposed)
             {
                 int hasSignatureFlag = this.axHWPostil.GetNoteNum(0xFB);
-                // With no seal, the exported source PDF is removed. With a seal, the tender file
-                // state is set to 3.
+                // With no seal, a previously exported sealed PDF is removed; the working bid PDF
+                // stays. With a seal, the tender file state is set to 3.
                 if (hasSignatureFlag == 0)
                 {
                     //文档没有签章，如果之前有导出pdf的话，则清除已有的文档
-                    if (File.Exists(this.signPath))
+                    string signBidFilePdfPath = filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                    if (File.Exists(signBidFilePdfPath))
                     {
-                        File.Delete(this.signPath);
+                        File.Delete(signBidFilePdfPath);
                     }
                 }
                 else

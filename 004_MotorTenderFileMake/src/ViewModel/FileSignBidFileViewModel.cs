@@ -81,7 +81,7 @@ namespace Motor.TenderFileMake.ViewModel
                             }
                         }
                         //签名成功
-                        bool state = this.gpWsBidFileMakeQueryBO.SetFileSign(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gsId.Value, signatureStr, "", CASn);
+                        bool state = this.gpWsBidFileMakeQueryBO.SetFileSign(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, signatureStr, "", CASn);
                         if (state == true)
                         {
                             // Writing state 3 here is what the main view model reads to enable the
