@@ -83,7 +83,6 @@ namespace PlatformServer
                     return Excute(form["token"], int.Parse(form["methodId"]), JObject.Parse(form["request"] == "" ? "{}" : form["request"]));
                 case "/gp/biddingtools/uploadBidFile":
                 case "/gp/biddingtools/uploadTenderPDFFile":
-                    Session(form["token"]);
                     long gbaId = (long)Apply(form["token"], long.Parse(form["gbaId"]))["gbaId"];
                     if (!form.Files.ContainsKey("file"))
                     {
