@@ -128,12 +128,10 @@ namespace PlatformServer
                 case 30://投标申请
                     return Ok(Apply(token, (long)request["gbaId"]));
                 case 32://加密方式:记录存入投标申请
-                    Apply(token, (long)request["gbaId"]).Merge(request);
-                    Apply(token, (long)request["gbaId"])["encryState"] = 1;
-                    return Ok(null);
                 case 33://签名:签名值存入投标申请
-                    Apply(token, (long)request["gbaId"]).Merge(request);
-                    Apply(token, (long)request["gbaId"])["bidFileSignState"] = 1;
+                    JObject apply = Apply(token, (long)request["gbaId"]);
+                    apply.Merge(request);
+                    apply[methodId == 32 ? "encryState" : "bidFileSignState"] = 1;
                     return Ok(null);
                 case 138://报价
                     Apply(token, (long)request["gbaId"]);

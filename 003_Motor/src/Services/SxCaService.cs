@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Text;
 using Motor.Communal;
+using Motor.Services.Base;
 
 namespace Motor.Services
 {
@@ -38,12 +39,7 @@ namespace Motor.Services
         private static string Post(string method, params string[] fields)
         {
             DownLoadTool tool = new DownLoadTool();
-            StringBuilder formData = new StringBuilder();
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                formData.Append(tool.beginBoundary).Append(tool.GetUplodFieldString(fields[i], fields[i + 1]));
-            }
-            tool.postFormData = Encoding.UTF8.GetBytes(formData.ToString());
+            tool.postFormData = Encoding.UTF8.GetBytes(ServiceAgent.FormFields(tool, fields));
             return tool.DownLoadFileByString("http://" + ConfigurationManager.AppSettings["caServiceAddress"] + "/" + method);
         }
     }

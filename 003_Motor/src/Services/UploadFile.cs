@@ -36,10 +36,8 @@ namespace Motor.Services
         public bool TestDecryptionAndDownLoad(string token, long gbaId, short keyType, string password, string savePath)
         {
             DownLoadTool tool = new DownLoadTool();
-            tool.postFormData = Encoding.UTF8.GetBytes(tool.beginBoundary + tool.GetUplodFieldString("token", token)
-                + tool.beginBoundary + tool.GetUplodFieldString("gbaId", gbaId.ToString())
-                + tool.beginBoundary + tool.GetUplodFieldString("keyType", keyType.ToString())
-                + tool.beginBoundary + tool.GetUplodFieldString("password", password));
+            tool.postFormData = Encoding.UTF8.GetBytes(ServiceAgent.FormFields(tool, "token", token, "gbaId", gbaId.ToString(),
+                "keyType", keyType.ToString(), "password", password));
             JObject jObject = Excute(tool, "testDecryption");
             File.WriteAllBytes(savePath, Convert.FromBase64String(jObject["data"].ToString()));
             return true;
@@ -48,8 +46,7 @@ namespace Motor.Services
         private bool Upload(string action, string token, long gbaId, string path)
         {
             DownLoadTool tool = new DownLoadTool();
-            List<byte> formData = new List<byte>(Encoding.UTF8.GetBytes(tool.beginBoundary + tool.GetUplodFieldString("token", token)
-                + tool.beginBoundary + tool.GetUplodFieldString("gbaId", gbaId.ToString())
+            List<byte> formData = new List<byte>(Encoding.UTF8.GetBytes(ServiceAgent.FormFields(tool, "token", token, "gbaId", gbaId.ToString())
                 + tool.beginBoundary + "Content-Disposition: form-data; name=\"file\"; filename=\"" + Path.GetFileName(path) + "\"\r\n"
                 + "Content-Type: application/octet-stream\r\n\r\n"));
             formData.AddRange(File.ReadAllBytes(path));
