@@ -1,5 +1,6 @@
 // Stand-in for the vendor's HWPostil PDF seal ActiveX control, which cannot be had here.
-// It remembers the file it was given and saves by copying it; it renders nothing and places no seals.
+// It remembers the file it was given and saves by copying it; it renders nothing. A mouse click on it
+// while a document is open places one seal, which GetNoteNum counts; the saved copy holds no seal image.
 using System.IO;
 using System.Windows.Forms;
 
@@ -8,6 +9,7 @@ namespace AxHWPOSTILLib
     public class AxHWPostil : Control
     {
         private string file;
+        private int seals;
 
         /// <summary>zero-based page shown; -1 while no document is open</summary>
         public int CurrPage
@@ -26,12 +28,23 @@ namespace AxHWPOSTILLib
         public void LoadFile(string path)
         {
             file = path;
+            seals = 0;
         }
 
-        /// <summary>number of notes (seals) of the given kind in the document</summary>
+        /// <summary>a click places one seal on the open document</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (file != null)
+            {
+                seals++;
+            }
+        }
+
+        /// <summary>number of seals placed on the open document</summary>
         public int GetNoteNum(int noteType)
         {
-            return 0;
+            return seals;
         }
 
         /// <summary>writes the open document to path; 0 when there is none</summary>
@@ -51,6 +64,7 @@ namespace AxHWPOSTILLib
         public void CloseDoc(int flag)
         {
             file = null;
+            seals = 0;
         }
     }
 }
