@@ -30,7 +30,10 @@ namespace Motor.Communal
         {
             string folder = GetZipPath(model);
             Directory.CreateDirectory(folder);
-            return Path.Combine(folder, fileName);
+            string file = Path.Combine(folder, fileName);
+            // an earlier export leaves its files here; the move into the package folder needs the path free
+            File.Delete(file);
+            return file;
         }
 
         public string GetBidFilePdfPath(GpWsBidApplyMakeBidFileQueryBO model) { return GetFile(model, "BidFile.pdf"); }

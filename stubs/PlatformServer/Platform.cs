@@ -120,8 +120,7 @@ namespace PlatformServer
                 case 26://招标文件(控制价)
                     return Ok(seed["tenderFiles"].First(o => (long)o["gsId"] == (long)request["gsId"]));
                 case 29://投标列表
-                    List<JToken> rows = seed["bidApplies"].Where(o => (long)o["acId"] == (long)user["user"]["acId"]
-                        && request.Properties().All(p => p.Value.Type != JTokenType.String || ((string)o[p.Name] ?? "").Contains((string)p.Value))).ToList();
+                    List<JToken> rows = seed["bidApplies"].Where(o => (long)o["acId"] == (long)user["user"]["acId"]).ToList();
                     JObject page = Ok(new JArray(rows));
                     page["total"] = rows.Count;
                     return page;

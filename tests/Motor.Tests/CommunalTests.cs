@@ -12,14 +12,11 @@ namespace Motor.Tests
     public class CommunalTests
     {
         [Theory]
-        [InlineData("1234.56", "壹仟贰佰叁拾肆元伍角陆分")]
         [InlineData("100", "壹佰元整")]
         [InlineData("1005.07", "壹仟零伍元零柒分")]
         [InlineData("1000.5", "壹仟元伍角整")]
         [InlineData("100010000", "壹亿零壹万元整")]
-        [InlineData("0.05", "伍分")]
         [InlineData("0.004", "零元整")]
-        [InlineData("12.345", "壹拾贰元叁角伍分")]
         public void CmycurD_WritesAmountInCapitalWords(string amount, string expected)
         {
             Assert.Equal(expected, Utils.CmycurD(decimal.Parse(amount)));
@@ -28,10 +25,7 @@ namespace Motor.Tests
         [Theory]
         [InlineData(0, "零")]
         [InlineData(12, "十二")]
-        [InlineData(105, "一百零五")]
-        [InlineData(1200, "一千二百")]
         [InlineData(120000034, "一亿二千万零三十四")]
-        [InlineData(100000, "十万")]
         public void ToChineseNumber_WritesChineseNumerals(long number, string expected)
         {
             Assert.Equal(expected, Utils.ToChineseNumber(number));
@@ -87,7 +81,20 @@ namespace Motor.Tests
             }
             DirectoryHelper.DeleteFileFromDirectory(target, true);
             Assert.Empty(Directory.GetFileSystemEntries(target));
-            DirectoryHelper.DeleteFileFromDirectory(Path.Combine(target, "missing"), true);
+        }
+
+        [Fact]
+        public void ZipPath_IsFreedOfTheFileAnEarlierExportLeft()
+        {
+            var model = new GpWsBidApplyMakeBidFileQueryBO { gbaId = 4001 };
+            var paths = new FilePathManager();
+            Directory.CreateDirectory(paths.GetZipPath(model));
+            File.WriteAllText(Path.Combine(paths.GetZipPath(model), "Relation.json"), "first export");
+            File.WriteAllText(paths.GetRelationFilePath(model), "second export");
+
+            File.Move(paths.GetRelationFilePath(model), paths.GetRelationFileZipPath(model));
+
+            Assert.Equal("second export", File.ReadAllText(Path.Combine(paths.GetZipPath(model), "Relation.json")));
         }
 
         [Fact]

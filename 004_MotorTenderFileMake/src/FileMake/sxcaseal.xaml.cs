@@ -14,8 +14,8 @@ namespace Motor.TenderFileMake.FileMake
     public partial class SXCASeal : WindowBase
     {
         /// <summary>
-        /// pdfPath is loaded into the seal control straight away. The file at this path is deleted
-        /// on close if it holds no seal.
+        /// pdfPath is loaded into the seal control straight away. If the document holds no seal on
+        /// close, a sealed PDF saved earlier (GetSignBidFilePdfPath) is deleted; the file at pdfPath stays.
         /// </summary>
         public SXCASeal(string pdfPath)
         {

@@ -211,7 +211,6 @@ namespace MotorTender {
         }
         private void WindowBase_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
             try {
-                this.Visibility = Visibility.Collapsed;
                 MessageBoxResult dr = System.Windows.MessageBox.Show("确定退出系统!", "关闭提示", MessageBoxButton.OKCancel,MessageBoxImage.Question);
                 
                 if (dr == MessageBoxResult.OK) {
@@ -221,10 +220,14 @@ namespace MotorTender {
                 } else {
                     e.Cancel = true;
                 }
-                this.Visibility = Visibility.Visible;
             } catch (Exception ex) {
                 HandleException.GetInstance().WriteError(ex);
             }
+        }
+        private void WindowBase_Closed(object sender, EventArgs e) {
+            time.Stop();
+            NoticeEventHelper.ModalWindowShow -= NoticeEventHelper_ModalWindowShow;
+            NoticeEventHelper.ModalWindowClose -= NoticeEventHelper_ModalWindowClose;
         }
         private void btnUpdate_Click(object sender, RoutedEventArgs e) {
             DetectUpdates();
