@@ -279,7 +279,7 @@ namespace Motor.Communal
         {
             try
             {
-                using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                     var data = md5.ComputeHash(file);
@@ -410,10 +410,15 @@ namespace Motor.Communal
         public static string AesDecryptString(string str, string key)
         {
             if (string.IsNullOrEmpty(str)) return null;
-            Byte[] toEncryptArray = Convert.FromBase64String(str);
-            byte[] keyArray = new byte[24];
+            // AesEncryptString writes hex under a 16-byte key.
+            Byte[] toEncryptArray = new byte[str.Length / 2];
+            for (int i = 0; i < toEncryptArray.Length; i++)
+            {
+                toEncryptArray[i] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+            }
+            byte[] keyArray = new byte[16];
             key = MD5Encrypt(key);
-            key = key.Substring(8, 24);
+            key = key.Substring(8, 16);
             Buffer.BlockCopy(Encoding.UTF8.GetBytes(key), 0, keyArray, 0, keyArray.Length);
 
             RijndaelManaged rDel = new RijndaelManaged()

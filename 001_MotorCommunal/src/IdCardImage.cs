@@ -93,20 +93,17 @@ namespace Motor.Communal
                     if (r > 100 && r - g > 85 && r - b > 85)
                     {
                         right.Red += 1;
-                        // The right band counts red only below shlen but black, blue and yellow
-                        // only above it, so bottomRight does not cover one fixed region for every
-                        // colour.
                         if (y > shlen) bottomRight.Red += 1;
                     }
                     else if (r < 85 && g < 85 && b < 85)
                     {
                         right.Black += 1;
-                        if (y < shlen) bottomRight.Black += 1;
+                        if (y > shlen) bottomRight.Black += 1;
                     }
                     else if (r < 100 && b > 145 && g > 180)
                     {
                         right.Blue += 1;
-                        if (y < shlen) bottomRight.Blue += 1;
+                        if (y > shlen) bottomRight.Blue += 1;
                     }
                     else if ((r > 200 && g > 160 && b < 100) ||
                              (r > 210 && g > 170 && g < 200 && b > 175 && b < 190) ||
@@ -114,7 +111,7 @@ namespace Motor.Communal
                             (r > 160 && r < 185 && g > 160 && g < 180 && r - b > 12 && r - b < 30 && g - b > 10))
                     {
                         right.Yellow += 1;
-                        if (y < shlen) bottomRight.Yellow += 1;
+                        if (y > shlen) bottomRight.Yellow += 1;
                     }
                 }
             });

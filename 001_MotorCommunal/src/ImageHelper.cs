@@ -40,12 +40,8 @@ namespace Motor.Communal
             {
                 return null;
             }
-            // GDI+ needs the source stream for the bitmap's lifetime; this stream is disposed on
-            // return.
-            using (var ms = new MemoryStream(data))
-            {
-                return new Bitmap(ms);
-            }
+            // GDI+ needs the source stream for the bitmap's lifetime, so it is left open.
+            return new Bitmap(new MemoryStream(data));
         }
         
         /// <summary>
@@ -190,11 +186,8 @@ namespace Motor.Communal
             }
 
             // The file is read fully into memory first so the file is not kept locked by the
-            // bitmap.
-            using (var ms = new MemoryStream(File.ReadAllBytes(path)))
-            {
-                return new Bitmap(ms);
-            }
+            // bitmap; the memory stream stays open for the bitmap's lifetime.
+            return new Bitmap(new MemoryStream(File.ReadAllBytes(path)));
         }
 
         /// <summary>
@@ -320,6 +313,7 @@ namespace Motor.Communal
             var ms = new MemoryStream();
             // 以png格式保存图像，以便支持透明图像
             bmp.Save(ms, ImageFormat.Png);
+            ms.Seek(0, SeekOrigin.Begin);
             var bitmapimage = new Imaging.BitmapImage();
             bitmapimage.BeginInit();
             bitmapimage.StreamSource = ms;
@@ -392,8 +386,8 @@ namespace Motor.Communal
 
             using (MemoryStream ms = new MemoryStream())
             {
-                // CopyTo starts at the source stream's current position, so a stream already read
-                // to its end yields nothing.
+                // CopyTo starts at the source stream's current position, so it is rewound first.
+                xamlImage.StreamSource.Position = 0;
                 xamlImage.StreamSource.CopyTo(ms);
                 xamlImage.StreamSource.Flush();
                 if (ms.CanSeek)
@@ -427,9 +421,9 @@ namespace Motor.Communal
                 {
                     stream.Position = 0;
                     //Parse Stream To ByteArray  
-                    using (BinaryReader br = new BinaryReader(stream))
+                    using (BinaryReader br = new BinaryReader(stream, Encoding.UTF8, true))
                     {
-                        // Disposing the reader also closes the BitmapImage's source stream.
+                        // The reader leaves the BitmapImage's source stream open.
                         buffer = br.ReadBytes((Int32)stream.Length);
                     }
                 }
@@ -462,19 +456,19 @@ namespace Motor.Communal
                 return null;
             }
 
-            using (MemoryStream ms = new MemoryStream())
+            // The stream is left open because GDI+ needs it for the bitmap's lifetime.
+            MemoryStream ms = new MemoryStream();
+            xamlImage.StreamSource.Position = 0;
+            xamlImage.StreamSource.CopyTo(ms);
+            xamlImage.StreamSource.Flush();
+            if (ms.CanSeek)
             {
-                xamlImage.StreamSource.CopyTo(ms);
-                xamlImage.StreamSource.Flush();
-                if (ms.CanSeek)
-                {
-                    ms.Seek(0, SeekOrigin.Begin);
-                }
-
-                Bitmap bmp = new Bitmap(ms);
-                bmp.SetResolution((float)xamlImage.DpiX, (float)xamlImage.DpiY);
-                return bmp;
+                ms.Seek(0, SeekOrigin.Begin);
             }
+
+            Bitmap bmp = new Bitmap(ms);
+            bmp.SetResolution((float)xamlImage.DpiX, (float)xamlImage.DpiY);
+            return bmp;
         }
 
         private static Bitmap Change_CompressBitmap(Bitmap bitmap, long dpiLevel)
@@ -484,9 +478,6 @@ namespace Motor.Communal
             EncoderParameter myEncoderParameter = null;
             EncoderParameters myEncoderParameters = null;
 
-
-            // The dpiLevel argument is overwritten; JPEG quality is always 50.
-            dpiLevel = 50;
 
             try
             {
@@ -524,8 +515,6 @@ namespace Motor.Communal
             EncoderParameters myEncoderParameters = null;
 
 
-            dpiLevel = 50;
-
             try
             {
                 //获取可用编解码类型，jpeg类型编码格式编码格式。
@@ -544,9 +533,7 @@ namespace Motor.Communal
                 MemoryStream memoryStream = new MemoryStream();
                 //保存图像
                 bitmap.Save(memoryStream, myImageCodecInfo, myEncoderParameters);
-                // GetBuffer returns the whole internal buffer, which may be longer than the
-                // encoded data.
-                return memoryStream.GetBuffer();
+                return memoryStream.ToArray();
             }
             catch (Exception ex)
             {
@@ -581,7 +568,8 @@ namespace Motor.Communal
             ImageFormat format = image.RawFormat;
             using (MemoryStream memoryStream = new MemoryStream())
             {
-                // Formats other than the five listed write nothing, giving an empty array.
+                // Formats other than the five listed, such as a bitmap made in memory, are written
+                // as PNG.
                 if (format.Equals(ImageFormat.Jpeg))
                 {
                     image.Save(memoryStream, ImageFormat.Jpeg);
@@ -601,6 +589,10 @@ namespace Motor.Communal
                 else if (format.Equals(ImageFormat.Icon))
                 {
                     image.Save(memoryStream, ImageFormat.Icon);
+                }
+                else
+                {
+                    image.Save(memoryStream, ImageFormat.Png);
                 }
                 byte[] buffer = new byte[memoryStream.Length];
                 memoryStream.Seek(0, SeekOrigin.Begin);
@@ -653,8 +645,9 @@ namespace Motor.Communal
             }
             else if (format.Equals(ImageFormat.Icon))
             {
-                fileFullName += ".icon";
+                fileFullName += ".ico";
             }
+            image.Dispose();
             FileInfo finfo = new FileInfo(fileFullName);
             // Creates the target folder if needed; existing folders are left as they are.
             Directory.CreateDirectory(finfo.Directory.FullName);

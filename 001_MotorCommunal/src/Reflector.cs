@@ -189,7 +189,7 @@ namespace Motor.Communal
                         continue;//去掉非基础类型属性
 
                     object value = sourceItem.GetValue(source, null);
-                    if (sourceItem.PropertyType.IsAssignableFrom(targetItem.PropertyType))
+                    if (targetItem.PropertyType.IsAssignableFrom(sourceItem.PropertyType))
                     {
                         targetItem.SetValue(target, value, null);
                     }
@@ -278,12 +278,12 @@ namespace Motor.Communal
                 }
                 foreach (PropertyInfo sourceProperty in sourecePropertys)//3.循环源对象的每一个属性
                 {
-                    if (!tagetProperty.PropertyType.FullName.StartsWith("System."))
+                    if (!tagetProperty.CanWrite || !tagetProperty.PropertyType.FullName.StartsWith("System."))
                         continue;//去掉非基础类型属性 
 
                     object value = sourceProperty.GetValue(source, null);
 
-                    if (sourceProperty.Name == tagetProperty.Name)
+                    if (sourceProperty.Name == tagetProperty.Name && tagetProperty.PropertyType.IsAssignableFrom(sourceProperty.PropertyType))
                     {
                         tagetProperty.SetValue(target, value, null);
                     }
@@ -296,7 +296,7 @@ namespace Motor.Communal
                         try
                         {
                             var newValue = Convert.ChangeType(value, type);
-                            tagetProperty.SetValue(target, value, null);
+                            value = newValue;
                         }
                         catch (Exception)
                         {
@@ -348,14 +348,16 @@ namespace Motor.Communal
             // Port 123 is the NTP port. The first resolved address is used with an IPv4 socket, so
             // that address must be IPv4.
             IPEndPoint ep = new IPEndPoint(adds[0], 123);//使用阿里的NTP服务
-            Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-
-            s.Connect(ep);
-            // A reply slower than 3000 ms makes Receive throw SocketException.
-            s.ReceiveTimeout = 3000;
-            s.Send(ntpData);
-            s.Receive(ntpData);
-            s.Close();
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Connect(ep);
+                // A reply slower than 3000 ms makes Receive throw SocketException; the socket is
+                // closed all the same.
+                s.ReceiveTimeout = 3000;
+                s.Send(ntpData);
+                s.Receive(ntpData);
+                s.Close();
+            }
 
             // Bytes 40 to 47 hold the server's transmit timestamp: whole seconds since the epoch
             // used below, then a fraction in units of 2^-32 s.

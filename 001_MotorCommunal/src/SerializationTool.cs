@@ -55,14 +55,12 @@ namespace Motor.Communal
                 return objDef;
             }
             XmlSerializer mySerializer = new XmlSerializer(targetType);
-            StreamReader tr = new StreamReader(path, System.Text.Encoding.UTF8);
-
-            // Malformed XML, or a root that does not match targetType, throws
-            // InvalidOperationException.
-            object obj = mySerializer.Deserialize(tr);
-            tr.Close();
-            tr.Dispose();
-            return obj;
+            using (StreamReader tr = new StreamReader(path, System.Text.Encoding.UTF8))
+            {
+                // Malformed XML, or a root that does not match targetType, throws
+                // InvalidOperationException; the file is closed all the same.
+                return mySerializer.Deserialize(tr);
+            }
         }
         #endregion
 
@@ -75,15 +73,15 @@ namespace Motor.Communal
         /// <param name="value"></param>
         public static void WriteXmlFile(string path, object value, bool encryption = true)
         {
-            // The old file is removed before serializing, so if serialization throws, no file is
-            // left at path.
-            if (File.Exists(path))//先删除目标文件，避免重写文件时内容错误
-                File.Delete(path);
+            // The old file is removed only once serializing has succeeded, so a failure leaves it
+            // as it was.
             byte[] info = XmlBufferSerialize(value, encryption);
             if (info == null)
             {
                 throw new Exception("序列化结果为Null.");
             }
+            if (File.Exists(path))//先删除目标文件，避免重写文件时内容错误
+                File.Delete(path);
             using (FileStream stream = new FileStream(path, FileMode.Create))
             {
                 stream.Write(info, 0, info.Length);

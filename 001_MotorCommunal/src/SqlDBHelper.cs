@@ -357,18 +357,20 @@ namespace Motor.Communal
 
             #region 执行还原
             //执行
-            SqlConnection myconn = new SqlConnection(dataSourcePath);
-            SqlCommand mycmd = new SqlCommand(str, myconn);
-            mycmd.Parameters.AddWithValue("@dataBaseName", (object)dataBaseName ?? DBNull.Value);
-            mycmd.Parameters.AddWithValue("@path", (object)path ?? DBNull.Value);
-            mycmd.Parameters.AddWithValue("@fileName", FileName);
-            mycmd.Parameters.AddWithValue("@dataFile", string.Format(@"D:\{0}.mdf", NewName));
-            mycmd.Parameters.AddWithValue("@logName", LogName);
-            mycmd.Parameters.AddWithValue("@logFile", string.Format(@"D:\{0}.ldf", NewName));
+            using (SqlConnection myconn = new SqlConnection(dataSourcePath))
+            {
+                SqlCommand mycmd = new SqlCommand(str, myconn);
+                mycmd.Parameters.AddWithValue("@dataBaseName", (object)dataBaseName ?? DBNull.Value);
+                mycmd.Parameters.AddWithValue("@path", (object)path ?? DBNull.Value);
+                mycmd.Parameters.AddWithValue("@fileName", FileName);
+                mycmd.Parameters.AddWithValue("@dataFile", string.Format(@"D:\{0}.mdf", NewName));
+                mycmd.Parameters.AddWithValue("@logName", LogName);
+                mycmd.Parameters.AddWithValue("@logFile", string.Format(@"D:\{0}.ldf", NewName));
 
-            myconn.Open();
-            mycmd.ExecuteNonQuery();
-            myconn.Close();
+                myconn.Open();
+                mycmd.ExecuteNonQuery();
+                myconn.Close();
+            }
             #endregion
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -114,6 +115,77 @@ namespace Motor.Tests
             Assert.Equal(12, tree[0].children.Single().children.Single().gseiId);
             Assert.Empty(tree[1].children);
             Assert.Equal(4, TreeUtil.TreeToList(tree).Count);
+        }
+
+        [Fact]
+        public void AesDecryptString_ReadsWhatAesEncryptStringWrote()
+        {
+            Assert.Equal("投标pass", Encryption.AesDecryptString(Encryption.AesEncryptString("投标pass", "key"), "key"));
+        }
+
+        [Fact]
+        public void RedressIdCard_TakesAnUpsideDownBackByItsLowerRightCorner()
+        {
+            // Red seal at the lower right, dark text at the upper right: the back, upside down.
+            using (var card = new Bitmap(337, 212))
+            {
+                using (Graphics g = Graphics.FromImage(card))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Red, 253, 127, 70, 70);
+                    g.FillRectangle(Brushes.Black, 253, 15, 70, 110);
+                }
+                bool isBack = false;
+
+                IdCardImage.RedressIdCard(card, ref isBack);
+
+                Assert.True(isBack);
+                Assert.Equal(Color.Red.ToArgb(), card.GetPixel(30, 30).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ImageToBytes_WritesABitmapMadeInMemory()
+        {
+            using (var bmp = new Bitmap(8, 8))
+            {
+                byte[] bytes = ImageHelper.ImageToBytes(bmp);
+
+                Assert.NotEmpty(bytes);
+                using (var image = Image.FromStream(new MemoryStream(bytes)))
+                {
+                    Assert.Equal(8, image.Width);
+                }
+            }
+        }
+
+        public class Bid
+        {
+            public string price { get; set; }
+            public int amount { get; set; }
+            public int total { get { return amount; } }
+        }
+
+        [Fact]
+        public void MappingModelByRules_ConvertsTheRuleSource_AndSkipsReadOnlyTargets()
+        {
+            var target = new Bid();
+
+            Reflector.MappingModel(new { price = "12", total = 5 }, target, new Dictionary<string, string> { { "amount", "price" } });
+
+            Assert.Equal(12, target.amount);
+        }
+
+        [Fact]
+        public void WriteXmlFile_KeepsTheOldFileWhenSerializingFails()
+        {
+            string path = Path.GetTempFileName();
+            SerializationTool.WriteXmlFile(path, new Bid { price = "1" }, true);
+
+            Assert.ThrowsAny<System.Exception>(() => SerializationTool.WriteXmlFile(path, null, true));
+
+            Assert.Equal("1", ((Bid)SerializationTool.ReadXmlFile(path, typeof(Bid), true)).price);
+            File.Delete(path);
         }
     }
 }
