@@ -3,14 +3,12 @@ using System.ComponentModel;
 namespace Motor.Model
 {
    /// <summary>
-   /// Per-section bidder state for bid opening. Every property here is private, so only code inside
-   /// this class can read or set it. Outside code and data binding cannot reach these values
-   /// through the properties.
+   /// Per-section bidder state for bid opening.
    /// </summary>
    public class GpAllSectionBidderStateQueryBO : INotifyPropertyChanged
     {
          private long ?_gtbId;
-         private long? gtbId
+         public long? gtbId
          {
              get { return _gtbId; }
              set {
@@ -20,7 +18,7 @@ namespace Motor.Model
              }
          }
          private long ?_gsId;
-         private long ? gsId
+         public long ? gsId
          {
              get { return _gsId; }
              set {
@@ -30,7 +28,7 @@ namespace Motor.Model
              }
          }
         private string _gsName;
-        private string gsName
+        public string gsName
          {
              get { return _gsName; }
              set {
@@ -40,7 +38,7 @@ namespace Motor.Model
              }
          }
          private long ?_gbaId;
-         private long ? gbaId
+         public long ? gbaId
          {
              get { return _gbaId; }
              set {
@@ -54,7 +52,7 @@ namespace Motor.Model
          /// pairs with the matching time field further down.
          /// </summary>
          private short ?_openRegState;
-         private short ? openRegState
+         public short ? openRegState
          {
              get { return _openRegState; }
              set {
@@ -64,7 +62,7 @@ namespace Motor.Model
              }
          }
          private short ?_openDecState;
-         private short ? openDecState
+         public short ? openDecState
          {
              get { return _openDecState; }
              set {
@@ -74,7 +72,7 @@ namespace Motor.Model
              }
          }
          private short ?_openSureState;
-         private short ? openSureState
+         public short ? openSureState
          {
              get { return _openSureState; }
              set {
@@ -84,7 +82,7 @@ namespace Motor.Model
              }
          }
          private short ?_openSignState;
-         private short ? openSignState
+         public short ? openSignState
          {
              get { return _openSignState; }
              set {
@@ -98,7 +96,7 @@ namespace Motor.Model
          /// against the other.
          /// </summary>
          private short ?_depositeState;
-         private short ? depositeState
+         public short ? depositeState
          {
              get { return _depositeState; }
              set {
@@ -112,7 +110,7 @@ namespace Motor.Model
          /// no unit or epoch for them.
          /// </summary>
          private long ?_bidTime;
-         private long ? bidTime
+         public long ? bidTime
          {
              get { return _bidTime; }
              set {
@@ -122,7 +120,7 @@ namespace Motor.Model
              }
          }
          private long ?_openRegTime;
-         private long ? openRegTime
+         public long ? openRegTime
          {
              get { return _openRegTime; }
              set {
@@ -132,7 +130,7 @@ namespace Motor.Model
              }
          }
          private long ?_openDecTime;
-         private long ? openDecTime
+         public long ? openDecTime
          {
              get { return _openDecTime; }
              set {
@@ -142,7 +140,7 @@ namespace Motor.Model
              }
          }
          private long ?_openSureTime;
-         private long ? openSureTime
+         public long ? openSureTime
          {
              get { return _openSureTime; }
              set {
@@ -152,7 +150,7 @@ namespace Motor.Model
              }
          }
          private long ?_openSignTime;
-         private long ? openSignTime
+         public long ? openSignTime
          {
              get { return _openSignTime; }
              set {
@@ -165,7 +163,7 @@ namespace Motor.Model
          /// Decimal, so the paid amount keeps exact cents. depositeApuId and apuName name its unit.
          /// </summary>
          private decimal ?_depositePaid;
-         private decimal ? depositePaid
+         public decimal ? depositePaid
          {
              get { return _depositePaid; }
              set {
@@ -175,7 +173,7 @@ namespace Motor.Model
              }
          }
          private long ?_depositeApuId;
-         private long ? depositeApuId
+         public long ? depositeApuId
          {
              get { return _depositeApuId; }
              set {
@@ -185,7 +183,7 @@ namespace Motor.Model
              }
          }
         private string _apuName;
-        private string apuName
+        public string apuName
          {
              get { return _apuName; }
              set {
@@ -195,7 +193,7 @@ namespace Motor.Model
              }
          }
          private long ?_bidderId;
-         private long ? bidderId
+         public long ? bidderId
          {
              get { return _bidderId; }
              set {
@@ -205,7 +203,7 @@ namespace Motor.Model
              }
          }
         private string _bidderName;
-        private string bidderName
+        public string bidderName
          {
              get { return _bidderName; }
              set {
@@ -215,7 +213,7 @@ namespace Motor.Model
              }
          }
          private long ?_bidderCoId;
-         private long ? bidderCoId
+         public long ? bidderCoId
          {
              get { return _bidderCoId; }
              set {
@@ -225,7 +223,7 @@ namespace Motor.Model
              }
          }
         private string _bidderCoName;
-        private string bidderCoName
+        public string bidderCoName
          {
              get { return _bidderCoName; }
              set {

@@ -14,10 +14,7 @@ namespace Motor.Model
              set
              {
                  _gtpId = value;
-                  // The event carries the name "_gtpId", not "gtpId". A listener that matches on
-                  // the property name will not see this change. The same applies to gsId, sort and
-                  // state in this class.
-                  OnPropertyChanged("_gtpId");
+                  OnPropertyChanged("gtpId");
              }
          }
          private long ? _gsId;
@@ -27,7 +24,7 @@ namespace Motor.Model
              set
              {
                  _gsId = value;
-                  OnPropertyChanged("_gsId");
+                  OnPropertyChanged("gsId");
              }
          }
          /// <summary>
@@ -64,9 +61,7 @@ namespace Motor.Model
             get {return gbfcname; }
             set {
                 gbfcname=value;
-                // Raises "gbfcname" in lower case, while the property is gbfcName. A listener that
-                // compares names exactly must use the lower-case form.
-                OnPropertyChanged("gbfcname");
+                OnPropertyChanged("gbfcName");
             }
 
         }
@@ -77,7 +72,7 @@ namespace Motor.Model
              set
              {
                  _sort = value;
-                  OnPropertyChanged("_sort");
+                  OnPropertyChanged("sort");
              }
          }
          private int ? _state;
@@ -87,7 +82,7 @@ namespace Motor.Model
              set
              {
                  _state = value;
-                  OnPropertyChanged("_state");
+                  OnPropertyChanged("state");
              }
          }
         public event PropertyChangedEventHandler PropertyChanged;

@@ -16,10 +16,7 @@ namespace Motor.Model
              set
              {
                  _gbfsId = value;
-                  // Every property in this class except listModel raises its field name with a
-                  // leading underscore, such as "_gbfsId". A binding that listens for the plain
-                  // property name gets no refresh from these events.
-                  OnPropertyChanged("_gbfsId");
+                  OnPropertyChanged("gbfsId");
              }
          }
          private string _gbfsCode;
@@ -29,7 +26,7 @@ namespace Motor.Model
              set
              {
                  _gbfsCode = value;
-                  OnPropertyChanged("_gbfsCode");
+                  OnPropertyChanged("gbfsCode");
              }
          }
          private string _gbfsName;
@@ -39,7 +36,7 @@ namespace Motor.Model
              set
              {
                  _gbfsName = value;
-                  OnPropertyChanged("_gbfsName");
+                  OnPropertyChanged("gbfsName");
              }
          }
          private long ? _gbfcId;
@@ -49,7 +46,7 @@ namespace Motor.Model
              set
              {
                  _gbfcId = value;
-                  OnPropertyChanged("_gbfcId");
+                  OnPropertyChanged("gbfcId");
              }
          }
          private int ? _source;
@@ -59,7 +56,7 @@ namespace Motor.Model
              set
              {
                  _source = value;
-                  OnPropertyChanged("_source");
+                  OnPropertyChanged("source");
              }
          }
          private long ? _gsId;
@@ -69,7 +66,7 @@ namespace Motor.Model
              set
              {
                  _gsId = value;
-                  OnPropertyChanged("_gsId");
+                  OnPropertyChanged("gsId");
              }
          }
          private long ? _gbaId;
@@ -79,7 +76,7 @@ namespace Motor.Model
              set
              {
                  _gbaId = value;
-                  OnPropertyChanged("_gbaId");
+                  OnPropertyChanged("gbaId");
              }
          }
          private long ? _parentId;
@@ -89,7 +86,7 @@ namespace Motor.Model
              set
              {
                  _parentId = value;
-                  OnPropertyChanged("_parentId");
+                  OnPropertyChanged("parentId");
              }
          }
          private string _content;
@@ -99,7 +96,7 @@ namespace Motor.Model
              set
              {
                  _content = value;
-                  OnPropertyChanged("_content");
+                  OnPropertyChanged("content");
              }
          }
          private short ? _docType;
@@ -109,7 +106,7 @@ namespace Motor.Model
              set
              {
                  _docType = value;
-                  OnPropertyChanged("_docType");
+                  OnPropertyChanged("docType");
              }
          }
          private string _fileNewName;
@@ -119,7 +116,7 @@ namespace Motor.Model
              set
              {
                  _fileNewName = value;
-                  OnPropertyChanged("_fileNewName");
+                  OnPropertyChanged("fileNewName");
              }
          }
          private string _fileOldName;
@@ -129,7 +126,7 @@ namespace Motor.Model
              set
              {
                  _fileOldName = value;
-                  OnPropertyChanged("_fileOldName");
+                  OnPropertyChanged("fileOldName");
              }
          }
          /// <summary>
@@ -143,7 +140,7 @@ namespace Motor.Model
              set
              {
                  _fileSize = value;
-                  OnPropertyChanged("_fileSize");
+                  OnPropertyChanged("fileSize");
              }
          }
          private string _fileSuffix;
@@ -153,7 +150,7 @@ namespace Motor.Model
              set
              {
                  _fileSuffix = value;
-                  OnPropertyChanged("_fileSuffix");
+                  OnPropertyChanged("fileSuffix");
              }
          }
          private string _fileUrl;
@@ -163,7 +160,7 @@ namespace Motor.Model
              set
              {
                  _fileUrl = value;
-                  OnPropertyChanged("_fileUrl");
+                  OnPropertyChanged("fileUrl");
              }
          }
          /// <summary>
@@ -177,7 +174,7 @@ namespace Motor.Model
              set
              {
                  _fileUploadTime = value;
-                  OnPropertyChanged("_fileUploadTime");
+                  OnPropertyChanged("fileUploadTime");
              }
          }
          private int ? _fileUploadState;
@@ -187,7 +184,7 @@ namespace Motor.Model
              set
              {
                  _fileUploadState = value;
-                  OnPropertyChanged("_fileUploadState");
+                  OnPropertyChanged("fileUploadState");
              }
          }
          private long ? _fileUploadId;
@@ -197,7 +194,7 @@ namespace Motor.Model
              set
              {
                  _fileUploadId = value;
-                  OnPropertyChanged("_fileUploadId");
+                  OnPropertyChanged("fileUploadId");
              }
          }
          private long ? _fileUploadCoId;
@@ -207,7 +204,7 @@ namespace Motor.Model
              set
              {
                  _fileUploadCoId = value;
-                  OnPropertyChanged("_fileUploadCoId");
+                  OnPropertyChanged("fileUploadCoId");
              }
          }
          private int ? _fileGenState;
@@ -217,7 +214,7 @@ namespace Motor.Model
              set
              {
                  _fileGenState = value;
-                  OnPropertyChanged("_fileGenState");
+                  OnPropertyChanged("fileGenState");
              }
          }
          /// <summary>
@@ -231,7 +228,7 @@ namespace Motor.Model
              set
              {
                  _sort = value;
-                  OnPropertyChanged("_sort");
+                  OnPropertyChanged("sort");
              }
          }
          private int ? _state;
@@ -241,7 +238,7 @@ namespace Motor.Model
              set
              {
                  _state = value;
-                  OnPropertyChanged("_state");
+                  OnPropertyChanged("state");
              }
          }
          private long ? _adtId;
@@ -251,7 +248,7 @@ namespace Motor.Model
              set
              {
                  _adtId = value;
-                  OnPropertyChanged("_adtId");
+                  OnPropertyChanged("adtId");
              }
          }
          private long ? _adtCoId;
@@ -261,7 +258,7 @@ namespace Motor.Model
              set
              {
                  _adtCoId = value;
-                  OnPropertyChanged("_adtCoId");
+                  OnPropertyChanged("adtCoId");
              }
          }
          private long ? _adtTime;
@@ -271,7 +268,7 @@ namespace Motor.Model
              set
              {
                  _adtTime = value;
-                  OnPropertyChanged("_adtTime");
+                  OnPropertyChanged("adtTime");
              }
          }
          private long ? _optId;
@@ -281,7 +278,7 @@ namespace Motor.Model
              set
              {
                  _optId = value;
-                  OnPropertyChanged("_optId");
+                  OnPropertyChanged("optId");
              }
          }
          private long ? _optCoId;
@@ -291,7 +288,7 @@ namespace Motor.Model
              set
              {
                  _optCoId = value;
-                  OnPropertyChanged("_optCoId");
+                  OnPropertyChanged("optCoId");
              }
          }
          private long ? _optTime;
@@ -301,7 +298,7 @@ namespace Motor.Model
              set
              {
                  _optTime = value;
-                  OnPropertyChanged("_optTime");
+                  OnPropertyChanged("optTime");
              }
          }
         /// <summary>

@@ -14,9 +14,7 @@ namespace Motor.Model
         #endregion
         #region 属性
         /// <summary>
-        /// Every setter in this class raises PropertyChanged with the backing-field name (for
-        /// example "_gsId"), not the public property name. Any handler that filters on PropertyName
-        /// must match that underscore form.
+        /// Every setter in this class raises PropertyChanged with the public property name.
         /// </summary>
         private Nullable<long> _gsId;
         /// <summary>
@@ -32,7 +30,7 @@ namespace Motor.Model
                 _gsId = value;
                 // The name passed here is the text listeners receive. Renaming the field without
                 // updating this string changes what handlers see.
-                this.OnPropertyChanged("_gsId");
+                this.OnPropertyChanged("gsId");
             }
         }
 
@@ -46,7 +44,7 @@ namespace Motor.Model
             set
             {
                 _gsCode = value;
-                this.OnPropertyChanged("_gsCode");
+                this.OnPropertyChanged("gsCode");
             }
         }
 
@@ -60,7 +58,7 @@ namespace Motor.Model
             set
             {
                 _gtpId = value;
-                this.OnPropertyChanged("_gtpId");
+                this.OnPropertyChanged("gtpId");
             }
         }
 
@@ -74,7 +72,7 @@ namespace Motor.Model
             set
             {
                 _gtpName = value;
-                this.OnPropertyChanged("_gtpName");
+                this.OnPropertyChanged("gtpName");
             }
         }
 
@@ -88,7 +86,7 @@ namespace Motor.Model
             set
             {
                 _gtpCode = value;
-                this.OnPropertyChanged("_gtpCode");
+                this.OnPropertyChanged("gtpCode");
             }
         }
 
@@ -102,7 +100,7 @@ namespace Motor.Model
             set
             {
                 _gsName = value;
-                this.OnPropertyChanged("_gsName");
+                this.OnPropertyChanged("gsName");
             }
         }
 
@@ -117,7 +115,7 @@ namespace Motor.Model
             set
             {
                 _bidSectionNum = value;
-                this.OnPropertyChanged("_bidSectionNum");
+                this.OnPropertyChanged("bidSectionNum");
             }
         }
 
@@ -131,7 +129,7 @@ namespace Motor.Model
             set
             {
                 _content = value;
-                this.OnPropertyChanged("_content");
+                this.OnPropertyChanged("content");
             }
         }
 
@@ -145,7 +143,7 @@ namespace Motor.Model
             set
             {
                 _typeId = value;
-                this.OnPropertyChanged("_typeId");
+                this.OnPropertyChanged("typeId");
             }
         }
 
@@ -159,7 +157,7 @@ namespace Motor.Model
             set
             {
                 _typeCode = value;
-                this.OnPropertyChanged("_typeCode");
+                this.OnPropertyChanged("typeCode");
             }
         }
 
@@ -173,13 +171,13 @@ namespace Motor.Model
             set
             {
                 _tenderName = value;
-                this.OnPropertyChanged("_tenderName");
+                this.OnPropertyChanged("tenderName");
             }
         }
 
         /// <summary>
         /// This backing member is a private auto-property, not a field. The getter and setter below
-        /// still read and write it directly, and the raised name stays "_tenderCodeType".
+        /// still read and write it directly, and the raised name is "tenderCodeType".
         /// </summary>
         private string _tenderCodeType { get; set; }
         /// <summary>
@@ -191,7 +189,7 @@ namespace Motor.Model
             set
             {
                 _tenderCodeType = value;
-                this.OnPropertyChanged("_tenderCodeType");
+                this.OnPropertyChanged("tenderCodeType");
             }
         }
 
@@ -205,7 +203,7 @@ namespace Motor.Model
             set
             {
                 _tenderCode = value;
-                this.OnPropertyChanged("_tenderCode");
+                this.OnPropertyChanged("tenderCode");
             }
         }
 
@@ -219,13 +217,13 @@ namespace Motor.Model
             set
             {
                 _tenderVersion = value;
-                this.OnPropertyChanged("_tenderVersion");
+                this.OnPropertyChanged("tenderVersion");
             }
         }
 
         /// <summary>
         /// Like _tenderCodeType, this is a private auto-property. The notification name
-        /// "_tenderWay" comes from the string below, not from the member's declaration.
+        /// "tenderWay" comes from the string below, not from the member's declaration.
         /// </summary>
         private Nullable<short> _tenderWay { get; set; }
         /// <summary>
@@ -237,7 +235,7 @@ namespace Motor.Model
             set
             {
                 _tenderWay = value;
-                this.OnPropertyChanged("_tenderWay");
+                this.OnPropertyChanged("tenderWay");
             }
         }
 
@@ -255,7 +253,7 @@ namespace Motor.Model
             set
             {
                 _estimatedPrice = value;
-                this.OnPropertyChanged("_estimatedPrice");
+                this.OnPropertyChanged("estimatedPrice");
             }
         }
 
@@ -269,7 +267,7 @@ namespace Motor.Model
             set
             {
                 _amcId = value;
-                this.OnPropertyChanged("_amcId");
+                this.OnPropertyChanged("amcId");
             }
         }
 
@@ -283,7 +281,7 @@ namespace Motor.Model
             set
             {
                 _amcNum = value;
-                this.OnPropertyChanged("_amcNum");
+                this.OnPropertyChanged("amcNum");
             }
         }
 
@@ -297,7 +295,7 @@ namespace Motor.Model
             set
             {
                 _apuId = value;
-                this.OnPropertyChanged("_apuId");
+                this.OnPropertyChanged("apuId");
             }
         }
 
@@ -311,7 +309,7 @@ namespace Motor.Model
             set
             {
                 _apuNum = value;
-                this.OnPropertyChanged("_apuNum");
+                this.OnPropertyChanged("apuNum");
             }
         }
 
@@ -325,7 +323,7 @@ namespace Motor.Model
             set
             {
                 _prerequisites = value;
-                this.OnPropertyChanged("_prerequisites");
+                this.OnPropertyChanged("prerequisites");
             }
         }
 
@@ -339,7 +337,7 @@ namespace Motor.Model
             set
             {
                 _isBuyFile = value;
-                this.OnPropertyChanged("_isBuyFile");
+                this.OnPropertyChanged("isBuyFile");
             }
         }
 
@@ -353,13 +351,13 @@ namespace Motor.Model
             set
             {
                 _filePrice = value;
-                this.OnPropertyChanged("_filePrice");
+                this.OnPropertyChanged("filePrice");
             }
         }
 
         /// <summary>
         /// This is a private auto-property used as backing storage. Its notification still goes out
-        /// under "_depositePrice".
+        /// under "depositePrice".
         /// </summary>
         private Nullable<decimal> _depositePrice { get; set; }
         /// <summary>
@@ -371,7 +369,7 @@ namespace Motor.Model
             set
             {
                 _depositePrice = value;
-                this.OnPropertyChanged("_depositePrice");
+                this.OnPropertyChanged("depositePrice");
             }
         }
 
@@ -389,7 +387,7 @@ namespace Motor.Model
             set
             {
                 _creatTime = value;
-                this.OnPropertyChanged("_creatTime");
+                this.OnPropertyChanged("creatTime");
             }
         }
 
@@ -403,7 +401,7 @@ namespace Motor.Model
             set
             {
                 _state = value;
-                this.OnPropertyChanged("_state");
+                this.OnPropertyChanged("state");
             }
         }
 
@@ -417,7 +415,7 @@ namespace Motor.Model
             set
             {
                 _adtId = value;
-                this.OnPropertyChanged("_adtId");
+                this.OnPropertyChanged("adtId");
             }
         }
 
@@ -431,7 +429,7 @@ namespace Motor.Model
             set
             {
                 _adtCoId = value;
-                this.OnPropertyChanged("_adtCoId");
+                this.OnPropertyChanged("adtCoId");
             }
         }
 
@@ -445,13 +443,13 @@ namespace Motor.Model
             set
             {
                 _adtTime = value;
-                this.OnPropertyChanged("_adtTime");
+                this.OnPropertyChanged("adtTime");
             }
         }
 
         /// <summary>
         /// This is a private auto-property used as backing storage. Its notification name is
-        /// "_optId".
+        /// "optId".
         /// </summary>
         private Nullable<long> _optId { get; set; }
         /// <summary>
@@ -463,7 +461,7 @@ namespace Motor.Model
             set
             {
                 _optId = value;
-                this.OnPropertyChanged("_optId");
+                this.OnPropertyChanged("optId");
             }
         }
 
@@ -477,7 +475,7 @@ namespace Motor.Model
             set
             {
                 _optCoId = value;
-                this.OnPropertyChanged("_optCoId");
+                this.OnPropertyChanged("optCoId");
             }
         }
 
@@ -491,7 +489,7 @@ namespace Motor.Model
             set
             {
                 _optTime = value;
-                this.OnPropertyChanged("_optTime");
+                this.OnPropertyChanged("optTime");
             }
         }
 
@@ -505,7 +503,7 @@ namespace Motor.Model
             set
             {
                 _platformCode = value;
-                this.OnPropertyChanged("_platformCode");
+                this.OnPropertyChanged("platformCode");
             }
         }
 
@@ -519,7 +517,7 @@ namespace Motor.Model
             set
             {
                 _pubServicePlatCode = value;
-                this.OnPropertyChanged("_pubServicePlatCode");
+                this.OnPropertyChanged("pubServicePlatCode");
             }
         }
 
@@ -533,7 +531,7 @@ namespace Motor.Model
             set
             {
                 _dataTimestamp = value;
-                this.OnPropertyChanged("_dataTimestamp");
+                this.OnPropertyChanged("dataTimestamp");
             }
         }
 
@@ -547,7 +545,7 @@ namespace Motor.Model
             set
             {
                 _tradePlat = value;
-                this.OnPropertyChanged("_tradePlat");
+                this.OnPropertyChanged("tradePlat");
             }
         }
 
@@ -561,7 +559,7 @@ namespace Motor.Model
             set
             {
                 _pubServicePlat = value;
-                this.OnPropertyChanged("_pubServicePlat");
+                this.OnPropertyChanged("pubServicePlat");
             }
         }
 
@@ -575,7 +573,7 @@ namespace Motor.Model
             set
             {
                 _openType = value;
-                this.OnPropertyChanged("_openType");
+                this.OnPropertyChanged("openType");
             }
         }
 
@@ -589,7 +587,7 @@ namespace Motor.Model
             set
             {
                 _examinerName = value;
-                this.OnPropertyChanged("_examinerName");
+                this.OnPropertyChanged("examinerName");
             }
         }
 
@@ -603,7 +601,7 @@ namespace Motor.Model
             set
             {
                 _examinerCodeType = value;
-                this.OnPropertyChanged("_examinerCodeType");
+                this.OnPropertyChanged("examinerCodeType");
             }
         }
 
@@ -617,7 +615,7 @@ namespace Motor.Model
             set
             {
                 _examinerCode = value;
-                this.OnPropertyChanged("_examinerCode");
+                this.OnPropertyChanged("examinerCode");
             }
         }
 
@@ -631,7 +629,7 @@ namespace Motor.Model
             set
             {
                 _examinerVerifyTime = value;
-                this.OnPropertyChanged("_examinerVerifyTime");
+                this.OnPropertyChanged("examinerVerifyTime");
             }
         }
 
@@ -649,7 +647,7 @@ namespace Motor.Model
             set
             {
                 _openBidState = value;
-                this.OnPropertyChanged("_openBidState");
+                this.OnPropertyChanged("openBidState");
             }
         }
 
@@ -667,7 +665,7 @@ namespace Motor.Model
             set
             {
                 _openBidStartTime = value;
-                this.OnPropertyChanged("_openBidStartTime");
+                this.OnPropertyChanged("openBidStartTime");
             }
         }
 
@@ -681,7 +679,7 @@ namespace Motor.Model
             set
             {
                 _openBidEndTime = value;
-                this.OnPropertyChanged("_openBidEndTime");
+                this.OnPropertyChanged("openBidEndTime");
             }
         }
 
@@ -695,7 +693,7 @@ namespace Motor.Model
             set
             {
                 _openRegState = value;
-                this.OnPropertyChanged("_openRegState");
+                this.OnPropertyChanged("openRegState");
             }
         }
         private Nullable<long> _openRegStartTime;
@@ -709,7 +707,7 @@ namespace Motor.Model
             set
             {
                 _openRegStartTime = value;
-                this.OnPropertyChanged("_openRegStartTime");
+                this.OnPropertyChanged("openRegStartTime");
             }
         }
 
@@ -723,7 +721,7 @@ namespace Motor.Model
             set
             {
                 _openRegEndTime = value;
-                this.OnPropertyChanged("_openRegEndTime");
+                this.OnPropertyChanged("openRegEndTime");
             }
         }
 
@@ -737,7 +735,7 @@ namespace Motor.Model
             set
             {
                 _openDecState = value;
-                this.OnPropertyChanged("_openDecState");
+                this.OnPropertyChanged("openDecState");
             }
         }
 
@@ -751,7 +749,7 @@ namespace Motor.Model
             set
             {
                 _openSureState = value;
-                this.OnPropertyChanged("_openSureState");
+                this.OnPropertyChanged("openSureState");
             }
         }
 
@@ -765,7 +763,7 @@ namespace Motor.Model
             set
             {
                 _openSignState = value;
-                this.OnPropertyChanged("_openSignState");
+                this.OnPropertyChanged("openSignState");
             }
         }
 
@@ -779,7 +777,7 @@ namespace Motor.Model
             set
             {
                 _evalState = value;
-                this.OnPropertyChanged("_evalState");
+                this.OnPropertyChanged("evalState");
             }
         }
 
@@ -793,7 +791,7 @@ namespace Motor.Model
             set
             {
                 _evalStartTime = value;
-                this.OnPropertyChanged("_evalStartTime");
+                this.OnPropertyChanged("evalStartTime");
             }
         }
 
@@ -807,7 +805,7 @@ namespace Motor.Model
             set
             {
                 _evalEndTime = value;
-                this.OnPropertyChanged("_evalEndTime");
+                this.OnPropertyChanged("evalEndTime");
             }
         }
 
@@ -821,7 +819,7 @@ namespace Motor.Model
             set
             {
                 _openRegReadState = value;
-                this.OnPropertyChanged("_openRegReadState");
+                this.OnPropertyChanged("openRegReadState");
             }
         }
 
@@ -835,7 +833,7 @@ namespace Motor.Model
             set
             {
                 _formerGsId = value;
-                this.OnPropertyChanged("_formerGsId");
+                this.OnPropertyChanged("formerGsId");
             }
         }
 
@@ -849,7 +847,7 @@ namespace Motor.Model
             set
             {
                 _placeState = value;
-                this.OnPropertyChanged("_placeState");
+                this.OnPropertyChanged("placeState");
             }
         }
 
@@ -863,7 +861,7 @@ namespace Motor.Model
             set
             {
                 _artId = value;
-                this.OnPropertyChanged("_artId");
+                this.OnPropertyChanged("artId");
             }
         }
 
@@ -877,7 +875,7 @@ namespace Motor.Model
             set
             {
                 _depositeAmcId = value;
-                this.OnPropertyChanged("_depositeAmcId");
+                this.OnPropertyChanged("depositeAmcId");
             }
         }
 
@@ -892,7 +890,7 @@ namespace Motor.Model
             set
             {
                 _depositeAmcNum = value;
-                this.OnPropertyChanged("_depositeAmcNum");
+                this.OnPropertyChanged("depositeAmcNum");
             }
         }
 
@@ -906,7 +904,7 @@ namespace Motor.Model
             set
             {
                 _depositeApuId = value;
-                this.OnPropertyChanged("_depositeApuId");
+                this.OnPropertyChanged("depositeApuId");
             }
         }
 
@@ -920,7 +918,7 @@ namespace Motor.Model
             set
             {
                 _depositeApuNum = value;
-                this.OnPropertyChanged("_depositeApuNum");
+                this.OnPropertyChanged("depositeApuNum");
             }
         }
 
@@ -934,7 +932,7 @@ namespace Motor.Model
             set
             {
                 _gtrState = value;
-                this.OnPropertyChanged("_gtrState");
+                this.OnPropertyChanged("gtrState");
             }
         }
 
@@ -948,7 +946,7 @@ namespace Motor.Model
             set
             {
                 _evalBasePrice = value;
-                this.OnPropertyChanged("_evalBasePrice");
+                this.OnPropertyChanged("evalBasePrice");
             }
         }
 
@@ -962,7 +960,7 @@ namespace Motor.Model
             set
             {
                 _evalSignWay = value;
-                this.OnPropertyChanged("_evalSignWay");
+                this.OnPropertyChanged("evalSignWay");
             }
         }
 
@@ -977,7 +975,7 @@ namespace Motor.Model
             set
             {
                 _tdrFileVerifyState = value;
-                this.OnPropertyChanged("_tdrFileVerifyState");
+                this.OnPropertyChanged("tdrFileVerifyState");
             }
         }
 
@@ -994,7 +992,7 @@ namespace Motor.Model
             if (null != PropertyChanged)
             {
                 // The sender is this record, and the name is whatever string the setter passed. In
-                // this class that is always the underscore field name.
+                // this class that is always the property name.
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyChangedName));
             }
         }

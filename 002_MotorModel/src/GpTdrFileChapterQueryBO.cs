@@ -14,9 +14,8 @@ namespace Motor.Model
         #region 属性
 
         /// <summary>
-        /// As in the section record, every setter here raises PropertyChanged with the
-        /// backing-field name (for example "_gtfcId"), not the property name. Handlers must compare
-        /// against that form.
+        /// As in the section record, every setter here raises PropertyChanged with the property
+        /// name.
         /// </summary>
         private Nullable<long> _gtfcId;
         /// <summary>
@@ -29,7 +28,7 @@ namespace Motor.Model
             set
             {
                 _gtfcId = value;
-                this.OnPropertyChanged("_gtfcId");
+                this.OnPropertyChanged("gtfcId");
             }
         }
 
@@ -43,7 +42,7 @@ namespace Motor.Model
             set
             {
                 _gtfcCode = value;
-                this.OnPropertyChanged("_gtfcCode");
+                this.OnPropertyChanged("gtfcCode");
             }
         }
 
@@ -57,7 +56,7 @@ namespace Motor.Model
             set
             {
                 _gtfcName = value;
-                this.OnPropertyChanged("_gtfcName");
+                this.OnPropertyChanged("gtfcName");
             }
         }
 
@@ -71,7 +70,7 @@ namespace Motor.Model
             set
             {
                 _gbfcId = value;
-                this.OnPropertyChanged("_gbfcId");
+                this.OnPropertyChanged("gbfcId");
             }
         }
 
@@ -85,7 +84,7 @@ namespace Motor.Model
             set
             {
                 _gsId = value;
-                this.OnPropertyChanged("_gsId");
+                this.OnPropertyChanged("gsId");
             }
         }
 
@@ -103,7 +102,7 @@ namespace Motor.Model
             set
             {
                 _parentId = value;
-                this.OnPropertyChanged("_parentId");
+                this.OnPropertyChanged("parentId");
             }
         }
 
@@ -117,7 +116,7 @@ namespace Motor.Model
             set
             {
                 _content = value;
-                this.OnPropertyChanged("_content");
+                this.OnPropertyChanged("content");
             }
         }
 
@@ -131,7 +130,7 @@ namespace Motor.Model
             set
             {
                 _docType = value;
-                this.OnPropertyChanged("_docType");
+                this.OnPropertyChanged("docType");
             }
         }
 
@@ -145,7 +144,7 @@ namespace Motor.Model
             set
             {
                 _fileNewName = value;
-                this.OnPropertyChanged("_fileNewName");
+                this.OnPropertyChanged("fileNewName");
             }
         }
 
@@ -159,7 +158,7 @@ namespace Motor.Model
             set
             {
                 _fileOldName = value;
-                this.OnPropertyChanged("_fileOldName");
+                this.OnPropertyChanged("fileOldName");
             }
         }
 
@@ -177,7 +176,7 @@ namespace Motor.Model
             set
             {
                 _fileSize = value;
-                this.OnPropertyChanged("_fileSize");
+                this.OnPropertyChanged("fileSize");
             }
         }
 
@@ -191,7 +190,7 @@ namespace Motor.Model
             set
             {
                 _fileSuffix = value;
-                this.OnPropertyChanged("_fileSuffix");
+                this.OnPropertyChanged("fileSuffix");
             }
         }
 
@@ -206,7 +205,7 @@ namespace Motor.Model
             set
             {
                 _fileUrl = value;
-                this.OnPropertyChanged("_fileUrl");
+                this.OnPropertyChanged("fileUrl");
             }
         }
 
@@ -220,7 +219,7 @@ namespace Motor.Model
             set
             {
                 _fileUploadTime = value;
-                this.OnPropertyChanged("_fileUploadTime");
+                this.OnPropertyChanged("fileUploadTime");
             }
         }
 
@@ -234,7 +233,7 @@ namespace Motor.Model
             set
             {
                 _fileUploadState = value;
-                this.OnPropertyChanged("_fileUploadState");
+                this.OnPropertyChanged("fileUploadState");
             }
         }
 
@@ -248,7 +247,7 @@ namespace Motor.Model
             set
             {
                 _fileUploadId = value;
-                this.OnPropertyChanged("_fileUploadId");
+                this.OnPropertyChanged("fileUploadId");
             }
         }
 
@@ -262,7 +261,7 @@ namespace Motor.Model
             set
             {
                 _fileUploadCoId = value;
-                this.OnPropertyChanged("_fileUploadCoId");
+                this.OnPropertyChanged("fileUploadCoId");
             }
         }
 
@@ -276,7 +275,7 @@ namespace Motor.Model
             set
             {
                 _fileGenState = value;
-                this.OnPropertyChanged("_fileGenState");
+                this.OnPropertyChanged("fileGenState");
             }
         }
 
@@ -294,7 +293,7 @@ namespace Motor.Model
             set
             {
                 _sort = value;
-                this.OnPropertyChanged("_sort");
+                this.OnPropertyChanged("sort");
             }
         }
 
@@ -308,7 +307,7 @@ namespace Motor.Model
             set
             {
                 _state = value;
-                this.OnPropertyChanged("_state");
+                this.OnPropertyChanged("state");
             }
         }
 
@@ -322,7 +321,7 @@ namespace Motor.Model
             set
             {
                 _adtId = value;
-                this.OnPropertyChanged("_adtId");
+                this.OnPropertyChanged("adtId");
             }
         }
 
@@ -336,7 +335,7 @@ namespace Motor.Model
             set
             {
                 _adtCoId = value;
-                this.OnPropertyChanged("_adtCoId");
+                this.OnPropertyChanged("adtCoId");
             }
         }
 
@@ -350,7 +349,7 @@ namespace Motor.Model
             set
             {
                 _adtTime = value;
-                this.OnPropertyChanged("_adtTime");
+                this.OnPropertyChanged("adtTime");
             }
         }
 
@@ -364,7 +363,7 @@ namespace Motor.Model
             set
             {
                 _optId = value;
-                this.OnPropertyChanged("_optId");
+                this.OnPropertyChanged("optId");
             }
         }
 
@@ -378,7 +377,7 @@ namespace Motor.Model
             set
             {
                 _optCoId = value;
-                this.OnPropertyChanged("_optCoId");
+                this.OnPropertyChanged("optCoId");
             }
         }
 
@@ -392,7 +391,7 @@ namespace Motor.Model
             set
             {
                 _optTime = value;
-                this.OnPropertyChanged("_optTime");
+                this.OnPropertyChanged("optTime");
             }
         }
 

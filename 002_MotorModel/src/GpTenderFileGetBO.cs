@@ -5,8 +5,7 @@ namespace Motor.Model
 {
    /// <summary>
    /// Document-side view of one tender file, its package and its signature. Every setter raises
-   /// PropertyChanged with the backing field name, leading underscore included, so a listener must
-   /// compare against strings such as "_gtfId", not the property name.
+   /// PropertyChanged with the property name.
    /// </summary>
    public class GpTenderFileGetBO : ParmaterModel, INotifyPropertyChanged
     {
@@ -26,7 +25,7 @@ namespace Motor.Model
             {
                 // Raised on every assignment, even when the new value equals the old one. Bound
                 // views refresh on repeated sets too.
-                _gtfId = value; OnPropertyChanged("_gtfId");
+                _gtfId = value; OnPropertyChanged("gtfId");
             }
         }
 
@@ -40,7 +39,7 @@ namespace Motor.Model
             get { return _gtfCode; }
             set
             {
-                _gtfCode = value; OnPropertyChanged("_gtfCode");
+                _gtfCode = value; OnPropertyChanged("gtfCode");
             }
         }
 
@@ -58,7 +57,7 @@ namespace Motor.Model
             get { return _gtpId; }
             set
             {
-                _gtpId = value; OnPropertyChanged("_gtpId");
+                _gtpId = value; OnPropertyChanged("gtpId");
             }
         }
 
@@ -72,7 +71,7 @@ namespace Motor.Model
             get { return _gtpCode; }
             set
             {
-                _gtpCode = value; OnPropertyChanged("_gtpCode");
+                _gtpCode = value; OnPropertyChanged("gtpCode");
             }
         }
 
@@ -90,7 +89,7 @@ namespace Motor.Model
             get { return _gsId; }
             set
             {
-                _gsId = value; OnPropertyChanged("_gsId");
+                _gsId = value; OnPropertyChanged("gsId");
             }
         }
 
@@ -104,7 +103,7 @@ namespace Motor.Model
             get { return _gsCode; }
             set
             {
-                _gsCode = value; OnPropertyChanged("_gsCode");
+                _gsCode = value; OnPropertyChanged("gsCode");
             }
         }
 
@@ -118,7 +117,7 @@ namespace Motor.Model
             get { return _unifiedDealCode; }
             set
             {
-                _unifiedDealCode = value; OnPropertyChanged("_unifiedDealCode");
+                _unifiedDealCode = value; OnPropertyChanged("unifiedDealCode");
             }
         }
 
@@ -132,7 +131,7 @@ namespace Motor.Model
             get { return _docName; }
             set
             {
-                _docName = value; OnPropertyChanged("_docName");
+                _docName = value; OnPropertyChanged("docName");
             }
         }
 
@@ -149,7 +148,7 @@ namespace Motor.Model
             get { return _bidQc; }
             set
             {
-                _bidQc = value; OnPropertyChanged("_bidQc");
+                _bidQc = value; OnPropertyChanged("bidQc");
             }
         }
 
@@ -166,7 +165,7 @@ namespace Motor.Model
             get { return _bidTerm; }
             set
             {
-                _bidTerm = value; OnPropertyChanged("_bidTerm");
+                _bidTerm = value; OnPropertyChanged("bidTerm");
             }
         }
 
@@ -180,7 +179,7 @@ namespace Motor.Model
             get { return _depositeSendType; }
             set
             {
-                _depositeSendType = value; OnPropertyChanged("_depositeSendType");
+                _depositeSendType = value; OnPropertyChanged("depositeSendType");
             }
         }
 
@@ -197,7 +196,7 @@ namespace Motor.Model
             get { return _priceFormCode; }
             set
             {
-                _priceFormCode = value; OnPropertyChanged("_priceFormCode");
+                _priceFormCode = value; OnPropertyChanged("priceFormCode");
             }
         }
 
@@ -214,7 +213,7 @@ namespace Motor.Model
             get { return _depositePrice; }
             set
             {
-                _depositePrice = value; OnPropertyChanged("_depositePrice");
+                _depositePrice = value; OnPropertyChanged("depositePrice");
             }
         }
 
@@ -228,7 +227,7 @@ namespace Motor.Model
             get { return _depositeAmcId; }
             set
             {
-                _depositeAmcId = value; OnPropertyChanged("_depositeAmcId");
+                _depositeAmcId = value; OnPropertyChanged("depositeAmcId");
             }
         }
 
@@ -242,7 +241,7 @@ namespace Motor.Model
             get { return _depositeAmcCode; }
             set
             {
-                _depositeAmcCode = value; OnPropertyChanged("_depositeAmcCode");
+                _depositeAmcCode = value; OnPropertyChanged("depositeAmcCode");
             }
         }
 
@@ -256,7 +255,7 @@ namespace Motor.Model
             get { return _depositeApuId; }
             set
             {
-                _depositeApuId = value; OnPropertyChanged("_depositeApuId");
+                _depositeApuId = value; OnPropertyChanged("depositeApuId");
             }
         }
 
@@ -273,7 +272,7 @@ namespace Motor.Model
             get { return _depositeApuNum; }
             set
             {
-                _depositeApuNum = value; OnPropertyChanged("_depositeApuNum");
+                _depositeApuNum = value; OnPropertyChanged("depositeApuNum");
             }
         }
 
@@ -290,7 +289,7 @@ namespace Motor.Model
             get { return _marginPercent; }
             set
             {
-                _marginPercent = value; OnPropertyChanged("_marginPercent");
+                _marginPercent = value; OnPropertyChanged("marginPercent");
             }
         }
 
@@ -307,7 +306,7 @@ namespace Motor.Model
             get { return _controlPrice; }
             set
             {
-                _controlPrice = value; OnPropertyChanged("_controlPrice");
+                _controlPrice = value; OnPropertyChanged("controlPrice");
             }
         }
 
@@ -321,7 +320,7 @@ namespace Motor.Model
             get { return _controlPriceAmcId; }
             set
             {
-                _controlPriceAmcId = value; OnPropertyChanged("_controlPriceAmcId");
+                _controlPriceAmcId = value; OnPropertyChanged("controlPriceAmcId");
             }
         }
 
@@ -335,7 +334,7 @@ namespace Motor.Model
             get { return _controlPriceAmcCode; }
             set
             {
-                _controlPriceAmcCode = value; OnPropertyChanged("_controlPriceAmcCode");
+                _controlPriceAmcCode = value; OnPropertyChanged("controlPriceAmcCode");
             }
         }
 
@@ -349,7 +348,7 @@ namespace Motor.Model
             get { return _controlPriceApuId; }
             set
             {
-                _controlPriceApuId = value; OnPropertyChanged("_controlPriceApuId");
+                _controlPriceApuId = value; OnPropertyChanged("controlPriceApuId");
             }
         }
 
@@ -366,7 +365,7 @@ namespace Motor.Model
             get { return _controlPriceApuCode; }
             set
             {
-                _controlPriceApuCode = value; OnPropertyChanged("_controlPriceApuCode");
+                _controlPriceApuCode = value; OnPropertyChanged("controlPriceApuCode");
             }
         }
 
@@ -380,7 +379,7 @@ namespace Motor.Model
             get { return _evalMth; }
             set
             {
-                _evalMth = value; OnPropertyChanged("_evalMth");
+                _evalMth = value; OnPropertyChanged("evalMth");
             }
         }
 
@@ -398,7 +397,7 @@ namespace Motor.Model
             get { return _answerTime; }
             set
             {
-                _answerTime = value; OnPropertyChanged("_answerTime");
+                _answerTime = value; OnPropertyChanged("answerTime");
             }
         }
 
@@ -412,7 +411,7 @@ namespace Motor.Model
             get { return _editContent; }
             set
             {
-                _editContent = value; OnPropertyChanged("_editContent");
+                _editContent = value; OnPropertyChanged("editContent");
             }
         }
 
@@ -430,7 +429,7 @@ namespace Motor.Model
             get { return _docOldName; }
             set
             {
-                _docOldName = value; OnPropertyChanged("_docOldName");
+                _docOldName = value; OnPropertyChanged("docOldName");
             }
         }
 
@@ -444,7 +443,7 @@ namespace Motor.Model
             get { return _docNewName; }
             set
             {
-                _docNewName = value; OnPropertyChanged("_docNewName");
+                _docNewName = value; OnPropertyChanged("docNewName");
             }
         }
 
@@ -458,7 +457,7 @@ namespace Motor.Model
             get { return _docSuffix; }
             set
             {
-                _docSuffix = value; OnPropertyChanged("_docSuffix");
+                _docSuffix = value; OnPropertyChanged("docSuffix");
             }
         }
 
@@ -475,7 +474,7 @@ namespace Motor.Model
             get { return _docSize; }
             set
             {
-                _docSize = value; OnPropertyChanged("_docSize");
+                _docSize = value; OnPropertyChanged("docSize");
             }
         }
 
@@ -489,7 +488,7 @@ namespace Motor.Model
             get { return _docSaveUrl; }
             set
             {
-                _docSaveUrl = value; OnPropertyChanged("_docSaveUrl");
+                _docSaveUrl = value; OnPropertyChanged("docSaveUrl");
             }
         }
 
@@ -503,7 +502,7 @@ namespace Motor.Model
             get { return _docUploadId; }
             set
             {
-                _docUploadId = value; OnPropertyChanged("_docUploadId");
+                _docUploadId = value; OnPropertyChanged("docUploadId");
             }
         }
 
@@ -517,7 +516,7 @@ namespace Motor.Model
             get { return _docUploadCoId; }
             set
             {
-                _docUploadCoId = value; OnPropertyChanged("_docUploadCoId");
+                _docUploadCoId = value; OnPropertyChanged("docUploadCoId");
             }
         }
 
@@ -531,7 +530,7 @@ namespace Motor.Model
             get { return _docUploadTime; }
             set
             {
-                _docUploadTime = value; OnPropertyChanged("_docUploadTime");
+                _docUploadTime = value; OnPropertyChanged("docUploadTime");
             }
         }
 
@@ -549,7 +548,7 @@ namespace Motor.Model
             get { return _docUploadState; }
             set
             {
-                _docUploadState = value; OnPropertyChanged("_docUploadState");
+                _docUploadState = value; OnPropertyChanged("docUploadState");
             }
         }
 
@@ -563,7 +562,7 @@ namespace Motor.Model
             get { return _docGenState; }
             set
             {
-                _docGenState = value; OnPropertyChanged("_docGenState");
+                _docGenState = value; OnPropertyChanged("docGenState");
             }
         }
 
@@ -577,7 +576,7 @@ namespace Motor.Model
             get { return _docGenTime; }
             set
             {
-                _docGenTime = value; OnPropertyChanged("_docGenTime");
+                _docGenTime = value; OnPropertyChanged("docGenTime");
             }
         }
 
@@ -591,7 +590,7 @@ namespace Motor.Model
             get { return _isEdit; }
             set
             {
-                _isEdit = value; OnPropertyChanged("_isEdit");
+                _isEdit = value; OnPropertyChanged("isEdit");
             }
         }
 
@@ -608,7 +607,7 @@ namespace Motor.Model
             get { return _relationId; }
             set
             {
-                _relationId = value; OnPropertyChanged("_relationId");
+                _relationId = value; OnPropertyChanged("relationId");
             }
         }
 
@@ -625,7 +624,7 @@ namespace Motor.Model
             get { return _state; }
             set
             {
-                _state = value; OnPropertyChanged("_state");
+                _state = value; OnPropertyChanged("state");
             }
         }
 
@@ -639,7 +638,7 @@ namespace Motor.Model
             get { return _adtId; }
             set
             {
-                _adtId = value; OnPropertyChanged("_adtId");
+                _adtId = value; OnPropertyChanged("adtId");
             }
         }
 
@@ -653,7 +652,7 @@ namespace Motor.Model
             get { return _adtCoId; }
             set
             {
-                _adtCoId = value; OnPropertyChanged("_adtCoId");
+                _adtCoId = value; OnPropertyChanged("adtCoId");
             }
         }
 
@@ -672,7 +671,7 @@ namespace Motor.Model
             get { return _adtTime; }
             set
             {
-                _adtTime = value; OnPropertyChanged("_adtTime");
+                _adtTime = value; OnPropertyChanged("adtTime");
             }
         }
 
@@ -686,7 +685,7 @@ namespace Motor.Model
             get { return _optId; }
             set
             {
-                _optId = value; OnPropertyChanged("_optId");
+                _optId = value; OnPropertyChanged("optId");
             }
         }
 
@@ -700,7 +699,7 @@ namespace Motor.Model
             get { return _optCoId; }
             set
             {
-                _optCoId = value; OnPropertyChanged("_optCoId");
+                _optCoId = value; OnPropertyChanged("optCoId");
             }
         }
 
@@ -714,7 +713,7 @@ namespace Motor.Model
             get { return _optTime; }
             set
             {
-                _optTime = value; OnPropertyChanged("_optTime");
+                _optTime = value; OnPropertyChanged("optTime");
             }
         }
 
@@ -728,7 +727,7 @@ namespace Motor.Model
             get { return _verifyId; }
             set
             {
-                _verifyId = value; OnPropertyChanged("_verifyId");
+                _verifyId = value; OnPropertyChanged("verifyId");
             }
         }
 
@@ -742,7 +741,7 @@ namespace Motor.Model
             get { return _verifyCoId; }
             set
             {
-                _verifyCoId = value; OnPropertyChanged("_verifyCoId");
+                _verifyCoId = value; OnPropertyChanged("verifyCoId");
             }
         }
 
@@ -756,7 +755,7 @@ namespace Motor.Model
             get { return _verifyTime; }
             set
             {
-                _verifyTime = value; OnPropertyChanged("_verifyTime");
+                _verifyTime = value; OnPropertyChanged("verifyTime");
             }
         }
 
@@ -773,7 +772,7 @@ namespace Motor.Model
             get { return _verifyState; }
             set
             {
-                _verifyState = value; OnPropertyChanged("_verifyState");
+                _verifyState = value; OnPropertyChanged("verifyState");
             }
         }
 
@@ -788,7 +787,7 @@ namespace Motor.Model
             get { return _verifyView; }
             set
             {
-                _verifyView = value; OnPropertyChanged("_verifyView");
+                _verifyView = value; OnPropertyChanged("verifyView");
             }
         }
 
@@ -802,7 +801,7 @@ namespace Motor.Model
             get { return _platformCode; }
             set
             {
-                _platformCode = value; OnPropertyChanged("_platformCode");
+                _platformCode = value; OnPropertyChanged("platformCode");
             }
         }
 
@@ -817,7 +816,7 @@ namespace Motor.Model
             get { return _pubServicePlatCode; }
             set
             {
-                _pubServicePlatCode = value; OnPropertyChanged("_pubServicePlatCode");
+                _pubServicePlatCode = value; OnPropertyChanged("pubServicePlatCode");
             }
         }
 
@@ -832,7 +831,7 @@ namespace Motor.Model
             get { return _dataTimestamp; }
             set
             {
-                _dataTimestamp = value; OnPropertyChanged("_dataTimestamp");
+                _dataTimestamp = value; OnPropertyChanged("dataTimestamp");
             }
         }
 
@@ -847,7 +846,7 @@ namespace Motor.Model
             get { return _tradePlat; }
             set
             {
-                _tradePlat = value; OnPropertyChanged("_tradePlat");
+                _tradePlat = value; OnPropertyChanged("tradePlat");
             }
         }
 
@@ -861,7 +860,7 @@ namespace Motor.Model
             get { return _pubServicePlat; }
             set
             {
-                _pubServicePlat = value; OnPropertyChanged("_pubServicePlat");
+                _pubServicePlat = value; OnPropertyChanged("pubServicePlat");
             }
         }
 
@@ -875,7 +874,7 @@ namespace Motor.Model
             get { return _gsName; }
             set
             {
-                _gsName = value; OnPropertyChanged("_gsName");
+                _gsName = value; OnPropertyChanged("gsName");
             }
         }
 
@@ -889,7 +888,7 @@ namespace Motor.Model
             get { return _publishId; }
             set
             {
-                _publishId = value; OnPropertyChanged("_publishId");
+                _publishId = value; OnPropertyChanged("publishId");
             }
         }
 
@@ -903,7 +902,7 @@ namespace Motor.Model
             get { return _publishCoId; }
             set
             {
-                _publishCoId = value; OnPropertyChanged("_publishCoId");
+                _publishCoId = value; OnPropertyChanged("publishCoId");
             }
         }
 
@@ -917,7 +916,7 @@ namespace Motor.Model
             get { return _publishName; }
             set
             {
-                _publishName = value; OnPropertyChanged("_publishName");
+                _publishName = value; OnPropertyChanged("publishName");
             }
         }
 
@@ -936,7 +935,7 @@ namespace Motor.Model
             get { return _publishTime; }
             set
             {
-                _publishTime = value; OnPropertyChanged("_publishTime");
+                _publishTime = value; OnPropertyChanged("publishTime");
             }
         }
 
@@ -950,7 +949,7 @@ namespace Motor.Model
             get { return _publishState; }
             set
             {
-                _publishState = value; OnPropertyChanged("_publishState");
+                _publishState = value; OnPropertyChanged("publishState");
             }
         }
 
@@ -964,7 +963,7 @@ namespace Motor.Model
             get { return _clarifyType; }
             set
             {
-                _clarifyType = value; OnPropertyChanged("_clarifyType");
+                _clarifyType = value; OnPropertyChanged("clarifyType");
             }
         }
 
@@ -978,7 +977,7 @@ namespace Motor.Model
             get { return _clarifyVersion; }
             set
             {
-                _clarifyVersion = value; OnPropertyChanged("_clarifyVersion");
+                _clarifyVersion = value; OnPropertyChanged("clarifyVersion");
             }
         }
 
@@ -992,7 +991,7 @@ namespace Motor.Model
             get { return _gtpName; }
             set
             {
-                _gtpName = value; OnPropertyChanged("_gtpName");
+                _gtpName = value; OnPropertyChanged("gtpName");
             }
         }
 
@@ -1006,7 +1005,7 @@ namespace Motor.Model
             get { return _placeState; }
             set
             {
-                _placeState = value; OnPropertyChanged("_placeState");
+                _placeState = value; OnPropertyChanged("placeState");
             }
         }
 
@@ -1024,7 +1023,7 @@ namespace Motor.Model
             get { return _artId; }
             set
             {
-                _artId = value; OnPropertyChanged("_artId");
+                _artId = value; OnPropertyChanged("artId");
             }
         }
 
@@ -1038,7 +1037,7 @@ namespace Motor.Model
             get { return _packageOldName; }
             set
             {
-                _packageOldName = value; OnPropertyChanged("_packageOldName");
+                _packageOldName = value; OnPropertyChanged("packageOldName");
             }
         }
 
@@ -1052,7 +1051,7 @@ namespace Motor.Model
             get { return _packageNewName; }
             set
             {
-                _packageNewName = value; OnPropertyChanged("_packageNewName");
+                _packageNewName = value; OnPropertyChanged("packageNewName");
             }
         }
 
@@ -1066,7 +1065,7 @@ namespace Motor.Model
             get { return _packageSuffix; }
             set
             {
-                _packageSuffix = value; OnPropertyChanged("_packageSuffix");
+                _packageSuffix = value; OnPropertyChanged("packageSuffix");
             }
         }
        /// <summary>
@@ -1082,7 +1081,7 @@ namespace Motor.Model
             get { return _packageSize; }
             set
             {
-                _packageSize = value; OnPropertyChanged("_packageSize");
+                _packageSize = value; OnPropertyChanged("packageSize");
             }
         }
 
@@ -1096,7 +1095,7 @@ namespace Motor.Model
             get { return _packageSaveUrl; }
             set
             {
-                _packageSaveUrl = value; OnPropertyChanged("_packageSaveUrl");
+                _packageSaveUrl = value; OnPropertyChanged("packageSaveUrl");
             }
         }
 
@@ -1110,7 +1109,7 @@ namespace Motor.Model
             get { return _packageUploadId; }
             set
             {
-                _packageUploadId = value; OnPropertyChanged("_packageUploadId");
+                _packageUploadId = value; OnPropertyChanged("packageUploadId");
             }
         }
 
@@ -1124,7 +1123,7 @@ namespace Motor.Model
             get { return _packageUploadCoId; }
             set
             {
-                _packageUploadCoId = value; OnPropertyChanged("_packageUploadCoId");
+                _packageUploadCoId = value; OnPropertyChanged("packageUploadCoId");
             }
         }
 
@@ -1138,7 +1137,7 @@ namespace Motor.Model
             get { return _packageUploadTime; }
             set
             {
-                _packageUploadTime = value; OnPropertyChanged("_packageUploadTime");
+                _packageUploadTime = value; OnPropertyChanged("packageUploadTime");
             }
         }
        /// <summary>
@@ -1151,7 +1150,7 @@ namespace Motor.Model
             get { return _packageUploadState; }
             set
             {
-                _packageUploadState = value; OnPropertyChanged("_packageUploadState");
+                _packageUploadState = value; OnPropertyChanged("packageUploadState");
             }
         }
 
@@ -1165,7 +1164,7 @@ namespace Motor.Model
             get { return _packageGenState; }
             set
             {
-                _packageGenState = value; OnPropertyChanged("_packageGenState");
+                _packageGenState = value; OnPropertyChanged("packageGenState");
             }
         }
 
@@ -1179,7 +1178,7 @@ namespace Motor.Model
             get { return _packageGenTime; }
             set
             {
-                _packageGenTime = value; OnPropertyChanged("_packageGenTime");
+                _packageGenTime = value; OnPropertyChanged("packageGenTime");
             }
         }
 
@@ -1197,7 +1196,7 @@ namespace Motor.Model
             get { return _docSignState; }
             set
             {
-                _docSignState = value; OnPropertyChanged("_docSignState");
+                _docSignState = value; OnPropertyChanged("docSignState");
             }
         }
 
@@ -1211,7 +1210,7 @@ namespace Motor.Model
             get { return _docSignTime; }
             set
             {
-                _docSignTime = value; OnPropertyChanged("_docSignTime");
+                _docSignTime = value; OnPropertyChanged("docSignTime");
             }
         }
        
@@ -1229,7 +1228,7 @@ namespace Motor.Model
             get { return _docSignValue; }
             set
             {
-                _docSignValue = value; OnPropertyChanged("_docSignValue");
+                _docSignValue = value; OnPropertyChanged("docSignValue");
             }
         }
 
@@ -1243,7 +1242,7 @@ namespace Motor.Model
             get { return _docSignCert; }
             set
             {
-                _docSignCert = value; OnPropertyChanged("_docSignCert");
+                _docSignCert = value; OnPropertyChanged("docSignCert");
             }
         }
 
@@ -1258,7 +1257,7 @@ namespace Motor.Model
             get { return _docSignId; }
             set
             {
-                _docSignId = value; OnPropertyChanged("_docSignId");
+                _docSignId = value; OnPropertyChanged("docSignId");
             }
         }
 

@@ -4,8 +4,7 @@ using System.ComponentModel;
 namespace Motor.Model
 {
    /// <summary>
-   /// Registration, check-in, sign-out and pledge-letter state for one registration. Unlike the
-   /// tender-file class, notifications here carry the property name without an underscore.
+   /// Registration, check-in, sign-out and pledge-letter state for one registration.
    /// </summary>
    public class GpTenderSupRegQueryBO:INotifyPropertyChanged
     {
