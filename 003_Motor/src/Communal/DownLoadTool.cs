@@ -129,6 +129,7 @@ namespace Motor.Communal
 
             string path = AppDomain.CurrentDomain.BaseDirectory;
 
+            using (response)
             using (
 
                 var fs = new FileStream(path + "\\MotorInvitationTender.msi", FileMode.Create, FileAccess.Write, FileShare.ReadWrite)

@@ -20,7 +20,7 @@ namespace Motor.Services
         {
             try
             {
-                string request = "{\"gsId\" :" + gsId + "}";
+                string request = "{\"gsId\" :" + JsonConvert.SerializeObject(gsId) + "}";
                 object jsonStr = ServiceAgent.excute(token, 168, request);
                 JObject jObject = JObject.Parse(jsonStr.ToString());
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")

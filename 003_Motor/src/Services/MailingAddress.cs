@@ -57,16 +57,20 @@ namespace Motor.Services
                              list = JsonConvert.DeserializeObject<List<Motor.Model.MailingAddress>>(jObject["addrlist"].ToString()).Where(o => o.cityname == "邢台").ToList();
                             break;
                     }
-                    Motor.Model.MailingAddress ma = new Motor.Model.MailingAddress();
-                    ma.countyaddr = "127.0.0.1:9002";
-                    ma.countyname = "赵某威县测试";
-                    ma.cityname = "邢台";
-                    list.Add(ma);
-                    ma = new Motor.Model.MailingAddress();
-                    ma.countyaddr = "192.168.0.212:8088";
-                    ma.countyname = "192.168.0.212:8088";
-                    ma.cityname = "邢台";
-                    list.Add(ma);
+                    // The test addresses are offered to testers only.
+                    if (ConfigurationManager.AppSettings["IsTester"].ToString() == "1")
+                    {
+                        Motor.Model.MailingAddress ma = new Motor.Model.MailingAddress();
+                        ma.countyaddr = "127.0.0.1:9002";
+                        ma.countyname = "赵某威县测试";
+                        ma.cityname = "邢台";
+                        list.Add(ma);
+                        ma = new Motor.Model.MailingAddress();
+                        ma.countyaddr = "192.168.0.212:8088";
+                        ma.countyname = "192.168.0.212:8088";
+                        ma.cityname = "邢台";
+                        list.Add(ma);
+                    }
                     return list;
                 }
             }

@@ -15,7 +15,7 @@ namespace System
             }
             return uniqueInstance;
         }
-        public HandleException() { WriteError(); }
+        public HandleException() { }
         public HandleException(string message)
             : base(message)
         {
