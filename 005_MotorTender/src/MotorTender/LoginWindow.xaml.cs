@@ -397,16 +397,17 @@ namespace MotorTender {
                                 string keyNumber = Motor.Communal.Encryption.MD5Encrypt(txtloginName.Text.ToString());
                                 string pwd = Motor.Communal.Encryption.Base64Encode(txtPwd.Password.ToString());
                                 pwd = Motor.Communal.Encryption.AesEncryptToBase64String(pwd, keyNumber);
-                                string InsertStr = "{\"loginKeyNumber\":\"" + loginKeyNumber + "\",\"logType\":\"" + logType + "\",\"logName\":\"" + txtloginName.Text.ToString() + "\",\"logPwd\":\"" + pwd + "\",\"RememberPassWord\":\"" + ckRememberPassWord.IsChecked + "\",\"AutomaticLogin\":\"true\"}";
+                                string InsertStr = "{\"loginKeyNumber\":\"" + loginKeyNumber + "\",\"logType\":\"" + logType + "\",\"logName\":" + Newtonsoft.Json.JsonConvert.ToString(txtloginName.Text.ToString()) + ",\"logPwd\":\"" + pwd + "\",\"RememberPassWord\":\"" + ckRememberPassWord.IsChecked + "\",\"AutomaticLogin\":\"true\"}";
                                 InsertStr = Motor.Communal.Encryption.Base64Encode(InsertStr);
                                 configStram.Write(System.Text.Encoding.UTF8.GetBytes(InsertStr), 0, System.Text.Encoding.UTF8.GetBytes(InsertStr).Length);
                             }
                             else
                             {
                                 string keyNumber = Motor.Communal.Encryption.MD5Encrypt(txtloginName.Text.ToString());
-                                string pwd = Motor.Communal.Encryption.Base64Encode(txtPwd.Password.ToString());
+                                // The password is kept only when the user asked to remember it.
+                                string pwd = ckRememberPassWord.IsChecked.Value ? Motor.Communal.Encryption.Base64Encode(txtPwd.Password.ToString()) : "";
                                 pwd = Motor.Communal.Encryption.AesEncryptToBase64String(pwd, keyNumber);
-                                string InsertStr = "{\"loginKeyNumber\":\"" + loginKeyNumber + "\",\"logType\":\"" + logType + "\",\"logName\":\"" + txtloginName.Text.ToString() + "\",\"logPwd\":\"" + pwd + "\",\"RememberPassWord\":\"" + ckRememberPassWord.IsChecked + "\",\"AutomaticLogin\":\"false\"}";
+                                string InsertStr = "{\"loginKeyNumber\":\"" + loginKeyNumber + "\",\"logType\":\"" + logType + "\",\"logName\":" + Newtonsoft.Json.JsonConvert.ToString(txtloginName.Text.ToString()) + ",\"logPwd\":\"" + pwd + "\",\"RememberPassWord\":\"" + ckRememberPassWord.IsChecked + "\",\"AutomaticLogin\":\"false\"}";
                                 InsertStr = Motor.Communal.Encryption.Base64Encode(InsertStr);
                                 configStram.Write(System.Text.Encoding.UTF8.GetBytes(InsertStr), 0, System.Text.Encoding.UTF8.GetBytes(InsertStr).Length);
                             }

@@ -82,6 +82,8 @@ namespace MotorTender {
                     this.Dispatcher.Invoke(new System.Action(() => {
                         LoginWindow objLogin = new LoginWindow();
                         objLogin.Show();
+                        // The session ended elsewhere: close without the exit prompt, which would shut the new login down.
+                        this.Closing -= WindowBase_Closing;
                         this.Close();
                     }));
                 }
@@ -228,6 +230,11 @@ namespace MotorTender {
             time.Stop();
             NoticeEventHelper.ModalWindowShow -= NoticeEventHelper_ModalWindowShow;
             NoticeEventHelper.ModalWindowClose -= NoticeEventHelper_ModalWindowClose;
+            if (webSocket != null) {
+                webSocket.OnMessage -= OnMessageWebSocket;
+                webSocket.OnClose -= CloseOperation;
+                webSocket.CloseAsync();
+            }
         }
         private void btnUpdate_Click(object sender, RoutedEventArgs e) {
             DetectUpdates();
