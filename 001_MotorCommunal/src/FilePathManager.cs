@@ -31,7 +31,7 @@ namespace Motor.Communal
             string folder = GetZipPath(model);
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, fileName);
-            // an earlier export leaves its files here; the move into the package folder needs the path free
+            // an earlier export leaves its files here; the copy into the package folder needs the path free
             File.Delete(file);
             return file;
         }

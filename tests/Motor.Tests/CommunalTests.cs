@@ -93,7 +93,7 @@ namespace Motor.Tests
             File.WriteAllText(Path.Combine(paths.GetZipPath(model), "Relation.json"), "first export");
             File.WriteAllText(paths.GetRelationFilePath(model), "second export");
 
-            File.Move(paths.GetRelationFilePath(model), paths.GetRelationFileZipPath(model));
+            File.Copy(paths.GetRelationFilePath(model), paths.GetRelationFileZipPath(model));
 
             Assert.Equal("second export", File.ReadAllText(Path.Combine(paths.GetZipPath(model), "Relation.json")));
         }

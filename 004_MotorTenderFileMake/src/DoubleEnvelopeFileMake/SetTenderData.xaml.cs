@@ -76,7 +76,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
                                 }
                                 else
                                 {
-                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
+                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + (iStr3.Length > 1 && iStr3[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
                                 }
                             }
                             else
@@ -249,7 +249,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
                                 }
                                 else
                                 {
-                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
+                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + (iStr3.Length > 1 && iStr3[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
                                 }
                             }
                             else

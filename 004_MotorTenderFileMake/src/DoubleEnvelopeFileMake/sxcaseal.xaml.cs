@@ -83,7 +83,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
                 else
                 {
                     MessageBox.Show("保存失败", "提示");
-                    isSaveSuccess = true;
+                    isSaveSuccess = false;
                 }
             }
 

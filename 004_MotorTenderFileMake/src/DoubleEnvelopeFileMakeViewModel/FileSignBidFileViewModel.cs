@@ -78,10 +78,13 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                     string signRes2 = "";
 
-                    // Each file is signed in place: the same path is source and target.
-                    Task task1 = new Task(() => { signRes1 = SxCaService.vctkAttachSignForFile(bidFilePath, bidFilePath, "", ucFileSignBidFile.txtPinMa.Password.ToString()); });
+                    // The PIN box belongs to the UI thread, so it is read here, not in the tasks.
+                    string pin = ucFileSignBidFile.txtPinMa.Password.ToString();
 
-                    Task task2 = new Task(() => { signRes2 = SxCaService.vctkAttachSignForFile(otherBidFilePath, otherBidFilePath, "", ucFileSignBidFile.txtPinMa.Password.ToString()); });
+                    // Each file is signed in place: the same path is source and target.
+                    Task task1 = new Task(() => { signRes1 = SxCaService.vctkAttachSignForFile(bidFilePath, bidFilePath, "", pin); });
+
+                    Task task2 = new Task(() => { signRes2 = SxCaService.vctkAttachSignForFile(otherBidFilePath, otherBidFilePath, "", pin); });
 
                     // The tasks run one after another, and the UI thread blocks on each; the
                     // second file is signed even if the first gave no signature.

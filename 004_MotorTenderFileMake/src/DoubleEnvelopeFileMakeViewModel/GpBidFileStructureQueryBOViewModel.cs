@@ -954,13 +954,13 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 {
                     Directory.CreateDirectory(filePathManager.GetZipPath(CommonAttributes.parmaterModel));
                 }
-                //移动文件
-                File.Move(filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetFirstSignBidFileZipPath(CommonAttributes.parmaterModel));
-                // Moves rather than copies, so after export the signed PDFs and the relation file
-                // are no longer at their working paths.
-                File.Move(filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetSecondSignBidFileZipPath(CommonAttributes.parmaterModel));
+                //复制文件
+                File.Copy(filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetFirstSignBidFileZipPath(CommonAttributes.parmaterModel));
+                // Copies rather than moves, so after export the signed PDFs and the relation file
+                // stay at their working paths for a second export or the upload.
+                File.Copy(filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetSecondSignBidFileZipPath(CommonAttributes.parmaterModel));
 
-                File.Move(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), filePathManager.GetRelationFileZipPath(CommonAttributes.parmaterModel));
+                File.Copy(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), filePathManager.GetRelationFileZipPath(CommonAttributes.parmaterModel));
                 // The temporary zip is named gsId then gsName, matching the name passed to
                 // ZipDirectory below. It differs from the default save name offered to the user.
                 string zipFile = filePathManager.GetZipUrlPath(CommonAttributes.parmaterModel) + @"\" + CommonAttributes.parmaterModel.gsId + CommonAttributes.parmaterModel.gsName + ".zip";
@@ -994,6 +994,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                 // 初始化按键数据
                 isFileStampCommand = false;
+                isSetTenderDataCommand = false;
                 isEncryptionBidFileCommand = false;//
                 isFileSignatureCommand = false;
                 isExportSignBidFileCommand = false;

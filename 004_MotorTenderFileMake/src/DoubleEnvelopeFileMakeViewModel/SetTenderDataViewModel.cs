@@ -206,7 +206,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                 // When the bid letter has no unit yet, the model is replaced by an empty one that
                 // keeps only gbaId, and the first remaining unit is chosen by default. First()
-                // throws when dropList is empty, and the catch below only logs it.
+                // throws when dropList is empty, and the catch below logs and shows it.
                 if (model.bidPriceApuId == null)
                 {
                     model = new GpWsBidPriceInfoDTO();
@@ -222,6 +222,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             catch (Exception err)
             {
                 HandleException.GetInstance().WriteError(err);
+                MessageBox.Show("加载报价失败：" + err.Message, "提示");
             }
         }
 

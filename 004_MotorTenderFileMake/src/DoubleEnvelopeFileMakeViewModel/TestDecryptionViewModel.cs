@@ -87,8 +87,10 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 if (!string.IsNullOrEmpty(CommonAttributes.userLogin.token) && CommonAttributes.parmaterModel != null)
                 {
                     // The decrypted file is downloaded to a new temp path with the .pdf extension,
-                    // which is later opened for confirmation.
-                    String strTempFileName = Path.ChangeExtension(Path.GetTempFileName(), ".pdf");
+                    // which is later opened for confirmation; the empty temp file is removed.
+                    String strTempFile = Path.GetTempFileName();
+                    File.Delete(strTempFile);
+                    String strTempFileName = Path.ChangeExtension(strTempFile, ".pdf");
                     bool result = uploadFile.TestDecryptionAndDownLoad(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, PassType, DecryptionMethodPassword, strTempFileName);//解密并下载方法
 
                     // A file of zero length is treated as a failed decryption even when the call

@@ -77,7 +77,7 @@ namespace Motor.TenderFileMake.FileMake
                             }
                             else
                             {
-                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + Utils.ToChineseNumber(Convert.ToInt64(datiper));
+                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + (datiper.Length > 1 && datiper[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(datiper));
                             }
                         }
                         else
@@ -242,7 +242,7 @@ namespace Motor.TenderFileMake.FileMake
                             }
                             else
                             {
-                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + Utils.ToChineseNumber(Convert.ToInt64(datiper));
+                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + (datiper.Length > 1 && datiper[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(datiper));
                             }
                         }
                         else

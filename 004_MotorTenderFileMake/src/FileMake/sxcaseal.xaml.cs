@@ -81,7 +81,7 @@ namespace Motor.TenderFileMake.FileMake
             else
             {
                 MessageBox.Show("保存失败", "提示");
-                isSaveSuccess = true;
+                isSaveSuccess = false;
             }
         }
 

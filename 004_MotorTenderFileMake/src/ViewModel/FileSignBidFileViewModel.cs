@@ -36,6 +36,8 @@ namespace Motor.TenderFileMake.ViewModel
         {
             UCFileSignBidFile ucFileSignBidFile = obj as UCFileSignBidFile;
             string bidFilePath = filePathManager.GetBidFilePdfPath(CommonAttributes.parmaterModel);
+            // The PIN box belongs to the UI thread, so it is read before the work leaves it.
+            string pin = ucFileSignBidFile.txtPinMa.Password.ToString();
             // The CA calls run on a pool thread so the dialog stays responsive; every message and
             // window action inside must go through the dispatcher.
             ThreadPool.QueueUserWorkItem(q =>
@@ -50,7 +52,10 @@ namespace Motor.TenderFileMake.ViewModel
                     string certCode = jObect1["code"].ToString().Trim();
                     if (jObect1["code"].ToString().Trim() != "0")
                     {
-                        System.Windows.MessageBox.Show("请插入CA！", "提示");
+                        Application.Current.Dispatcher.Invoke(new Action(() =>
+                        {
+                            System.Windows.MessageBox.Show("请插入CA！", "提示");
+                        }));
                         return;
                     }
                     #endregion
@@ -58,7 +63,7 @@ namespace Motor.TenderFileMake.ViewModel
                     // Backslashes become forward slashes before the path is handed to the CA
                     // signing call, which receives the same path as input and output.
                     bidFilePath = bidFilePath.Replace("\\", "/");
-                    string signatureResult = SxCaService.vctkAttachSignForFile(bidFilePath, bidFilePath, "", ucFileSignBidFile.txtPinMa.Password.ToString());
+                    string signatureResult = SxCaService.vctkAttachSignForFile(bidFilePath, bidFilePath, "", pin);
                     JObject joSignatureResult = JObject.Parse(signatureResult);
                     string signatureStr = joSignatureResult["data"].ToString();
                     // An empty or null "data" field counts as a failed signature, the same as a

@@ -279,6 +279,7 @@ namespace Motor.TenderFileMake.ViewModel
             catch (Exception ex)
             {
                 HandleException.GetInstance().WriteError(ex);
+                this.visibilityLoadingWait = Visibility.Collapsed;
                 MessageBox.Show("打开投标文件失败：" + ex.Message, "提示");
             }
         }
@@ -474,10 +475,10 @@ namespace Motor.TenderFileMake.ViewModel
                 {
                     Directory.CreateDirectory(filePathManager.GetZipPath(CommonAttributes.parmaterModel));
                 }
-                // The stamped PDF and relation file are moved, not copied, into the package
-                // folder, so a second export finds neither file at its old path.
-                File.Move(filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetSignBidFileZipPath(CommonAttributes.parmaterModel));
-                File.Move(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), filePathManager.GetRelationFileZipPath(CommonAttributes.parmaterModel));
+                // The stamped PDF and relation file are copied, not moved, into the package
+                // folder, so a second export finds both at their old paths again.
+                File.Copy(filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel), filePathManager.GetSignBidFileZipPath(CommonAttributes.parmaterModel));
+                File.Copy(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), filePathManager.GetRelationFileZipPath(CommonAttributes.parmaterModel));
                 string zipUrlPath = filePathManager.GetZipUrlPath(CommonAttributes.parmaterModel)
                                + "\\" + CommonAttributes.parmaterModel.gsId + CommonAttributes.parmaterModel.gsName + ".zip";
                 // The zip is built in a temporary location, copied to the user's path, then
@@ -501,6 +502,7 @@ namespace Motor.TenderFileMake.ViewModel
                 _makeBidFileStateDisplay.gtpCode = CommonAttributes.parmaterModel.gtpCode;
                 _makeBidFileStateDisplay.gtpName = CommonAttributes.parmaterModel.gtpName;
                 this.isFileStampCommand = false;
+                this.isSetTenderDataCommand = false;
                 this.isEncryptionBidFileCommand = false;
                 this.isFileSignatureCommand = false;
                 this.isExportSignBidFileCommand = false;

@@ -182,6 +182,7 @@ namespace Motor.TenderFileMake.ViewModel
             catch (Exception ex)
             {
                 HandleException.GetInstance().WriteError(ex);
+                MessageBox.Show("加载报价失败：" + ex.Message, "提示");
             }
         }
 

@@ -85,7 +85,8 @@ namespace Motor.TenderFileMake.ViewModel
                     {
                         var tempFile = System.IO.Path.GetTempFileName();
                         // The PDF path is made by changing the extension of the temp file, so it
-                        // differs from the temp file, which is left in place.
+                        // differs from the temp file, which is removed.
+                        System.IO.File.Delete(tempFile);
                         var path = System.IO.Path.ChangeExtension(tempFile, ".pdf");
                         var flag = uploadFile.TestDecryptionAndDownLoad(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, keyType, DecryptionMethodPassword, path);
                         System.IO.FileInfo fi = new System.IO.FileInfo(path);
