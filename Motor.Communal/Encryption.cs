@@ -115,8 +115,7 @@ namespace Motor.Communal
                 List<byte> lstKey = new List<byte>();
                 lstKey.AddRange(key2);
                 lstKey.AddRange(key1);
-                byte[] keys = lstKey.ToArray();
-                return keys;
+                return lstKey.ToArray();
             }
         }
         /// <summary>
@@ -215,9 +214,9 @@ namespace Motor.Communal
         /// </summary>
         /// <param name="data">待加密数据</param>
         /// <param name="password">加密密钥</param>
-        /// <param name="comressData">加密前压缩数据</param>
+        /// <param name="compressData">加密前压缩数据</param>
         /// <returns>Aes加密后数据</returns>
-        public static byte[] AesEncrypt(byte[] data, string password = "", bool comressData = true)
+        public static byte[] AesEncrypt(byte[] data, string password = "", bool compressData = true)
         {
             if (string.IsNullOrWhiteSpace(password))
             {
@@ -226,7 +225,7 @@ namespace Motor.Communal
 
             byte[] key = MakeAesKey(password);
             byte[] iv = MakeAesIv(key);
-            return AesEncrypt(key, iv, data, comressData);
+            return AesEncrypt(key, iv, data, compressData);
         }
 
         /// <summary>
@@ -234,9 +233,9 @@ namespace Motor.Communal
         /// </summary>
         /// <param name="data">待解密数据</param>
         /// <param name="password">解密密钥</param>
-        /// <param name="isComressed">解密后的压缩解压缩</param>
+        /// <param name="isCompressed">解密后的压缩解压缩</param>
         /// <returns>Aes解密后数据</returns>
-        public static byte[] AesDecrypt(byte[] data, string password = "", bool isComressed = true)
+        public static byte[] AesDecrypt(byte[] data, string password = "", bool isCompressed = true)
         {
             if (string.IsNullOrWhiteSpace(password))
             {
@@ -244,7 +243,7 @@ namespace Motor.Communal
             }
             byte[] key = MakeAesKey(password);
             byte[] iv = MakeAesIv(key);
-            return AesDecrypt(key, iv, data, isComressed);
+            return AesDecrypt(key, iv, data, isCompressed);
         }
 
         /// <summary>
@@ -599,7 +598,6 @@ namespace Motor.Communal
         public static bool EncryptionFileByPassWord(string bidFilePath, string passWord)
         {
             try {
-                FilePathManager manager = new FilePathManager();
                 // 读取本地文件二进制数据
                 byte[] localFileByteArray;
                 using (System.IO.FileStream file = new System.IO.FileStream(bidFilePath, System.IO.FileMode.Open))

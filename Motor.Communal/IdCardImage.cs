@@ -117,19 +117,19 @@ namespace Motor.Communal
             });
 
             isBack = false;
-            // Thresholds scale with image size. border1 is 1024 times the mean of Height/212 and
-            // Width/337; a 337x212 image gives 1024, a 674x424 image gives 2048. border2 stays
-            // fixed at 1024.
-            var border2 = 1024;
-            double border1 = Math.Ceiling(border2 * (bmp.Height / 212.0 + bmp.Width / 337.0) / 2);
+            // Thresholds scale with image size. scaledThreshold is 1024 times the mean of Height/212
+            // and Width/337; a 337x212 image gives 1024, a 674x424 image gives 2048. fixedThreshold
+            // stays at 1024.
+            var fixedThreshold = 1024;
+            double scaledThreshold = Math.Ceiling(fixedThreshold * (bmp.Height / 212.0 + bmp.Width / 337.0) / 2);
             bool needRotate = false;
             // Many red pixels in the top-left with little black or yellow counts as the back side
             // already upright; red at the bottom-right instead means the back is upside down.
-            if (topLeft.Red > border1 && topLeft.Black < border1 && topLeft.Yellow < border2 / 3 && bottomRight.Red < border2)
+            if (topLeft.Red > scaledThreshold && topLeft.Black < scaledThreshold && topLeft.Yellow < fixedThreshold / 3 && bottomRight.Red < fixedThreshold)
             {
                 isBack = true;
             }
-            else if (bottomRight.Red > border1 && bottomRight.Black < border1 && bottomRight.Yellow < border2 / 3 && topLeft.Red < border2)
+            else if (bottomRight.Red > scaledThreshold && bottomRight.Black < scaledThreshold && bottomRight.Yellow < fixedThreshold / 3 && topLeft.Red < fixedThreshold)
             {
                 isBack = true;
                 needRotate = true;
@@ -138,15 +138,15 @@ namespace Motor.Communal
             {
                 // For a front side, dark pixels heavy on the left and sparse on the right, or many
                 // yellow pixels on the left, are treated as upside down.
-                if (left.Black > border1 && right.Black < border1 / 2)
+                if (left.Black > scaledThreshold && right.Black < scaledThreshold / 2)
                 {
                     needRotate = true;
                 }
-                else if (left.Yellow > border2)//逆时针90度旋转验证
+                else if (left.Yellow > fixedThreshold)//逆时针90度旋转验证
                 {
                     needRotate = true;
                 }
-                else if (left.Black - right.Black > border2)//垂直反转验证
+                else if (left.Black - right.Black > fixedThreshold)//垂直反转验证
                 {
                     needRotate = true;
                 }
@@ -230,23 +230,18 @@ namespace Motor.Communal
             float cmIdCard = 9.06f, cwIdCard = 5.9f;//身份证长9.06cm，宽5.9cm
             // Pixels per inch taken from the front image width over a 9.06 cm card. A 1000 px wide
             // front gives about 280; anything under 100 becomes 105 so the page is never tiny.
-            float dpmIdCard = idcardFront.Width * 2.54f / cmIdCard;//当前图片像素与实际长度水平方向换算比例
-            if (dpmIdCard < 100)
+            float dpiIdCard = idcardFront.Width * 2.54f / cmIdCard;//当前图片像素与实际长度水平方向换算比例
+            if (dpiIdCard < 100)
             {
-                dpmIdCard = 105f;
+                dpiIdCard = 105f;
             }
-            float cmA4 = 0f, cwA4 = 0f;
-            cmA4 = 21f; cwA4 = 29.7f;
+            float cmA4 = 21f, cwA4 = 29.7f;
 
-            float imgW = 0f, imgH = 0f;
             // A4 portrait size in pixels at that density; at 280 ppi this is about 2315 x 3274.
-            imgW = cmA4 / 2.54f * dpmIdCard; imgH = cwA4 / 2.54f * dpmIdCard;
+            float imgW = cmA4 / 2.54f * dpiIdCard, imgH = cwA4 / 2.54f * dpiIdCard;
 
-            float imgWidth    = 0f, imgHeight = 0f,//展示身份证的图片
-                  imgWidthExt = 0f, imgHeightExt = 0f;//展示头像的图片
-
-            imgWidth = cmIdCard / 2.54f * dpmIdCard; imgHeight = cwIdCard / 2.54f * dpmIdCard;
-            imgWidthExt = imgWidth; imgHeightExt = imgHeight;
+            float imgWidth = cmIdCard / 2.54f * dpiIdCard, imgHeight = cwIdCard / 2.54f * dpiIdCard,//展示身份证的图片
+                  imgWidthExt = imgWidth, imgHeightExt = imgHeight;//展示头像的图片
             // Spare height after two card images, divided by 3.2 rather than 3, so the gap at top
             // and bottom sits a bit inside an even third.
             int padding = (int)((imgH - imgHeight - imgHeightExt) / 3.2);
@@ -254,7 +249,7 @@ namespace Motor.Communal
 
             Bitmap bitmap = new Bitmap((int)imgW, (int)imgH);//建立高品质新图片
             // Stores the derived density so the A4 page prints at true card size.
-            bitmap.SetResolution(dpmIdCard, dpmIdCard);
+            bitmap.SetResolution(dpiIdCard, dpiIdCard);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
                 graphics.Clear(Color.White);//清空画布并以白色背景色填充
@@ -553,7 +548,7 @@ namespace Motor.Communal
             // pixel data.
             int nOffset = bData.Stride - bData.Width * nPixelSize;
 
-            byte* pPixel = (byte*)(void*)bData.Scan0;//指定数据的指针
+            byte* pPixel = (byte*)bData.Scan0;//指定数据的指针
             // Formats without alpha report alpha as 255.
             byte colorA = 0xFF;
             for (int j = 0; j < maxY; ++j)

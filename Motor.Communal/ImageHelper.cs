@@ -471,7 +471,7 @@ namespace Motor.Communal
             return bmp;
         }
 
-        private static Bitmap Change_CompressBitmap(Bitmap bitmap, long dpiLevel)
+        private static Bitmap CompressBitmap(Bitmap bitmap, long quality)
         {
             ImageCodecInfo myImageCodecInfo = null;
             System.Drawing.Imaging.Encoder myEncoder = null;
@@ -491,14 +491,14 @@ namespace Motor.Communal
                 myEncoder = System.Drawing.Imaging.Encoder.Quality;
 
                 //将编解码参数质量转换为指定验证的质量 
-                myEncoderParameter = new EncoderParameter(myEncoder, dpiLevel);
+                myEncoderParameter = new EncoderParameter(myEncoder, quality);
                 //将指定的编码参数放到编码参加参数对象数组中
                 myEncoderParameters.Param[0] = myEncoderParameter;
                 MemoryStream memoryStream = new MemoryStream();
                 //保存图像
                 bitmap.Save(memoryStream, myImageCodecInfo, myEncoderParameters);
-                Bitmap _returnBitmap = new Bitmap(memoryStream);
-                return _returnBitmap;
+                return new Bitmap(memoryStream);
+
             }
             catch (Exception ex)
             {
@@ -507,7 +507,7 @@ namespace Motor.Communal
         }
 
 
-        private static byte[] ChangeByte_CompressBitmap(Bitmap bitmap, long dpiLevel)
+        private static byte[] CompressBitmapToBytes(Bitmap bitmap, long quality)
         {
             ImageCodecInfo myImageCodecInfo = null;
             System.Drawing.Imaging.Encoder myEncoder = null;
@@ -527,7 +527,7 @@ namespace Motor.Communal
                 myEncoder = System.Drawing.Imaging.Encoder.Quality;
 
                 //将编解码参数质量转换为指定验证的质量 
-                myEncoderParameter = new EncoderParameter(myEncoder, dpiLevel);
+                myEncoderParameter = new EncoderParameter(myEncoder, quality);
                 //将指定的编码参数放到编码参加参数对象数组中
                 myEncoderParameters.Param[0] = myEncoderParameter;
                 MemoryStream memoryStream = new MemoryStream();

@@ -139,16 +139,16 @@ namespace Motor.Communal
                 }
                 else
                 {
-                    PropertyInfo[] itempPropertys = item.GetType().GetProperties();
-                    foreach (PropertyInfo itempProperty in itempPropertys)
+                    PropertyInfo[] itemProperties = item.GetType().GetProperties();
+                    foreach (PropertyInfo itemProperty in itemProperties)
                     {
-                        if (!result.Columns.Contains(itempProperty.Name))
+                        if (!result.Columns.Contains(itemProperty.Name))
                             continue;
-                        var value = itempProperty.GetValue(item, null);
+                        var value = itemProperty.GetValue(item, null);
                         // Null property values are not written, which leaves the cell as DBNull.
                         if (value != null)
                         {
-                            dr[itempProperty.Name] = value;
+                            dr[itemProperty.Name] = value;
                         }
                     }
                 }
@@ -317,14 +317,14 @@ namespace Motor.Communal
         /// <typeparam name="T"></typeparam>
         /// <param name="List"></param>
         /// <returns></returns>
-        public static List<T> Clone<T>(object List)
+        public static List<T> Clone<T>(object list)
         {
             // Deep copy by binary serialization. Every type in the object graph must be marked
             // Serializable, or Serialize throws SerializationException.
             using (Stream objectStream = new MemoryStream())
             {
                 System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
-                formatter.Serialize(objectStream, List);
+                formatter.Serialize(objectStream, list);
                 objectStream.Seek(0, SeekOrigin.Begin);
                 // as yields null when the copied object is not a List<T>.
                 return formatter.Deserialize(objectStream) as List<T>;
@@ -361,8 +361,8 @@ namespace Motor.Communal
 
             // Bytes 40 to 47 hold the server's transmit timestamp: whole seconds since the epoch
             // used below, then a fraction in units of 2^-32 s.
-            ulong intPart = (ulong)BitConverter.ToUInt32(ntpData, 40);
-            ulong fractPart = (ulong)BitConverter.ToUInt32(ntpData, 44);
+            ulong intPart = BitConverter.ToUInt32(ntpData, 40);
+            ulong fractPart = BitConverter.ToUInt32(ntpData, 44);
 
             // NTP fields are big-endian, while BitConverter reads in machine order (little-endian
             // on x86), so the bytes are reversed.
@@ -373,7 +373,8 @@ namespace Motor.Communal
             // 0x100000000 = 500 ms.
             var milliseconds = (intPart * 1000ul + (fractPart * 1000) / 0x100000000ul);
 
-            DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds((double)milliseconds);
+            DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(milliseconds);
+
             // The UTC result is converted to the machine's local time zone.
             return dt.ToLocalTime();
         }

@@ -257,9 +257,10 @@ namespace Motor.Communal
         /// <summary>
         ///反序列化
         /// </summary>
-        /// <param name="obj">要序列化的对象</param>
-        /// <returns>Xml格式字符串</returns>
-        public static byte[] XmlBufferDeserialize2(byte[] xmlBuffer, Type type, bool isEncryptioned = true)
+        /// <param name="xmlBuffer">Xml数据</param>
+        /// <returns>解密后的Xml数据</returns>
+        public static byte[] XmlBufferDecrypt(
+byte[] xmlBuffer, Type type, bool isEncryptioned = true)
         {
             // Returns the plain XML bytes without deserializing them.
             if (xmlBuffer == null)

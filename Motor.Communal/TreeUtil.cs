@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Motor.Communal;
 using Motor.Model;
 
 namespace Motor.Communal
