@@ -24,7 +24,7 @@ namespace Motor.Services.Base
             StringBuilder formData = new StringBuilder();
             for (int i = 0; i < nameValues.Length; i += 2)
             {
-                formData.Append(tool.beginBoundary).Append(tool.GetUplodFieldString(nameValues[i], nameValues[i + 1]));
+                formData.Append(tool.beginBoundary).Append(tool.GetUploadFieldString(nameValues[i], nameValues[i + 1]));
             }
             return formData.ToString();
         }

@@ -35,19 +35,19 @@ namespace Motor.Communal
         /// <summary>
         /// 查询说明书版本号
         /// </summary>
-        /// <param name="_type"></param>
+        /// <param name="type"></param>
         /// <returns></returns>
-        public string QueryVersionNumber(string _type)
+        public string QueryVersionNumber(string type)
         {
             try
             {
-                string url = "http://" + System.Configuration.ConfigurationManager.AppSettings["webAddress"] + "/sino/api/gp/bidtoolsuploadrcd/findNewVersion?type=" + _type;
+                string url = "http://" + System.Configuration.ConfigurationManager.AppSettings["webAddress"] + "/sino/api/gp/bidtoolsuploadrcd/findNewVersion?type=" + type;
                 postFormData = Encoding.UTF8.GetBytes("");
                 string jsonStr = DownLoadFileByString(url);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
-                    return jObject["data"]["version"].ToString(); ;
+                    return jObject["data"]["version"].ToString();
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace Motor.Communal
             try
             {
                 string url = "http://" + CommonAttributes.selectAddress + "/gp/biddingtools/downloadUpdateFile";
-                postFormData = Encoding.UTF8.GetBytes(beginBoundary + GetUplodFieldString("version", version) + beginBoundary + GetUplodFieldString("type", type.ToString()));
+                postFormData = Encoding.UTF8.GetBytes(beginBoundary + GetUploadFieldString("version", version) + beginBoundary + GetUploadFieldString("type", type.ToString()));
                 return DownLoadFileByByte(url);
             }
             catch (Exception ex)
@@ -106,7 +106,7 @@ namespace Motor.Communal
             }
         }
 
-        public string GetUplodFieldString(string fieldText, string fieldValue)
+        public string GetUploadFieldString(string fieldText, string fieldValue)
         {
             return "Content-Disposition: form-data; name=\"" + fieldText + "\"" + "\r\n\r\n" + fieldValue + "\r\n";
         }

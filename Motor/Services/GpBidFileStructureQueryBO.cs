@@ -22,8 +22,8 @@ namespace Motor.Services
             {
                 JsonSerializerSettings jsonSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
                 string request = JsonConvert.SerializeObject(model, Formatting.Indented, jsonSettings);
-                object jsonStr = ServiceAgent.excute(token, 21, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 21, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return Convert.ToInt64(((JValue)jObject["data"]).ToString().ToLower().Trim());
@@ -50,8 +50,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbfsId\" :" + gbfsId + "}";
-                object jsonStr = ServiceAgent.excute(token, 23, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 23, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -78,8 +78,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + "}";
-                object jsonStr = ServiceAgent.excute(token, 20, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 20, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     List<Motor.Model.GpBidFileStructureQueryBO> interMsgList = JsonConvert.DeserializeObject<List<Motor.Model.GpBidFileStructureQueryBO>>(jObject["data"].ToString());
@@ -168,8 +168,8 @@ namespace Motor.Services
             {
                 JsonSerializerSettings jsonSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
                 string request = JsonConvert.SerializeObject(model, Formatting.Indented, jsonSettings);
-                object jsonStr = ServiceAgent.excute(token, 22, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 22, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     long id = model.gbfsId.Value;
@@ -197,8 +197,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gsId\" :" + gsId + "}";
-                object jsonStr = ServiceAgent.excute(token, 24, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 24, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;

@@ -21,8 +21,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gsId\" :" + JsonConvert.SerializeObject(gsId) + "}";
-                object jsonStr = ServiceAgent.excute(token, 168, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 168, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     List<Motor.Model.GpEvalInfoGetBO> interMsgList = JsonConvert.DeserializeObject<List<Motor.Model.GpEvalInfoGetBO>>(jObject["data"].ToString());

@@ -15,8 +15,8 @@ namespace Motor.Services
             try
             {
                 string request = "{}";
-                object jsonStr = ServiceAgent.excute(token, 141, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 141, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     List<Motor.Model.GpGetpriceList> interMsgList = JsonConvert.DeserializeObject<List<Motor.Model.GpGetpriceList>>(jObject["data"].ToString());

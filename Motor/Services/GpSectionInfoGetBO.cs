@@ -20,8 +20,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gsId\" :" + gsId + "}";
-                object jsonStr = ServiceAgent.excute(token, 35, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 35, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     Motor.Model.GpSectionMakeTdrFileQueryBO model = JsonConvert.DeserializeObject<Motor.Model.GpSectionMakeTdrFileQueryBO>(jObject["data"].ToString());

@@ -20,8 +20,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gsId\" :" + gsId + "}";
-                object jsonStr = ServiceAgent.excute(token, 26, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 26, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     Motor.Model.GpTenderFileGetBO gpTenderFileGetBO = JsonConvert.DeserializeObject<Motor.Model.GpTenderFileGetBO>(jObject["data"].ToString());
@@ -48,8 +48,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gtfId\" :" + gtfId + "}";
-                object jsonStr = ServiceAgent.excute(token, 27, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 27, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -75,8 +75,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gtfId\" :" + gtfId + "}";
-                object jsonStr = ServiceAgent.excute(token, 28, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 28, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -104,8 +104,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gtfId\" :" + gtfId + ",\"docSignValue\" :\"" + docSignValue + "\",\"docSignCert\" :\"" + docSignCert + "\"}";
-                object jsonStr = ServiceAgent.excute(token, 25, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 25, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;

@@ -24,8 +24,8 @@ namespace Motor.Services
             {
                 JsonSerializerSettings jsonSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
                 string request = JsonConvert.SerializeObject(model, Formatting.Indented, jsonSettings);
-                object jsonStr = ServiceAgent.excute(token, 29, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 29, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     total = Convert.ToInt32(jObject["total"]);

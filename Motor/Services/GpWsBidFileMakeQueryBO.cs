@@ -21,8 +21,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + "}";
-                object jsonStr = ServiceAgent.excute(token, 30, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 30, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     Motor.Model.GpWsBidApplyMakeBidFileQueryBO gpwsbidfilemakequerybo = JsonConvert.DeserializeObject<Motor.Model.GpWsBidApplyMakeBidFileQueryBO>(jObject["data"].ToString());
@@ -49,8 +49,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + "}";
-                object jsonStr = ServiceAgent.excute(token, 31, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 31, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -82,8 +82,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + ",\"encryWay\" :" + encryWay + ",\"bidFileMd51\" :\"" + bidFileMd51 + "\",\"bidFileMd52\" :\"" + bidFileMd52 + "\",\"bidFileEncryBase64\" :\"" + bidFileEncryBase64 + "\",\"bidFileIp\" :\"" + bidFileIp + "\",\"macAddress\" :\"" + macAddress + "\"}";
-                object jsonStr = ServiceAgent.excute(token, 32, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 32, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -112,8 +112,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + ",\"bidFileSignValue1\" :\"" + bidFileSignValue1 + "\",\"bidFileSignValue2\" :\"" + bidFileSignValue2 + "\",\"bidFileSignCert\" :\"" + bidFileSignCert + "\"}";
-                object jsonStr = ServiceAgent.excute(token, 33, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 33, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;

@@ -21,8 +21,8 @@ namespace Motor.Services
             {
                 JsonSerializerSettings jsonSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
                 string request = JsonConvert.SerializeObject(model, Formatting.Indented, jsonSettings);
-                object jsonStr = ServiceAgent.excute(token, 138, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 138, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
@@ -48,8 +48,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + "}";
-                object jsonStr = ServiceAgent.excute(token, 140, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 140, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     Motor.Model.GpWsBidPriceInfoDTO model = JsonConvert.DeserializeObject<Motor.Model.GpWsBidPriceInfoDTO>(jObject["data"].ToString());
@@ -76,8 +76,8 @@ namespace Motor.Services
             try
             {
                 string request = "{\"gbaId\" :" + gbaId + "}";
-                object jsonStr = ServiceAgent.excute(token, 142, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 142, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;

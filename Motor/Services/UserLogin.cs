@@ -18,8 +18,8 @@ namespace Motor.Services
             try
             {
                 string request = JsonConvert.SerializeObject(model);
-                object jsonStr = ServiceAgent.excute("", 1, request);
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute("", 1, request);
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return JsonConvert.DeserializeObject<Motor.Model.UserLogin>(jObject["data"].ToString());
@@ -44,8 +44,8 @@ namespace Motor.Services
         {
             try
             {
-                object jsonStr = ServiceAgent.excute(token, 2, "{}");
-                JObject jObject = JObject.Parse(jsonStr.ToString());
+                string jsonStr = ServiceAgent.excute(token, 2, "{}");
+                JObject jObject = JObject.Parse(jsonStr);
                 if (((JValue)jObject["success"]).ToString().ToLower().Trim() == "true")
                 {
                     return true;
