@@ -5,7 +5,7 @@ using Motor.Controls;
 namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
 {
     /// <summary>
-    /// openBidFileSelect.xaml 的交互逻辑
+    /// OpenBidFileSelect.xaml 的交互逻辑
     /// </summary>
     public partial class OpenBidFileSelect : WindowBase
     {

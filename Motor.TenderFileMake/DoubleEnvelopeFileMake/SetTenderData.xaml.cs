@@ -57,31 +57,31 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
                         basePrice = basePrice % 100;
                         try
                         {
-                            string iStr = txtbidPrice.Text.ToString().Trim();
-                            int Intv = iStr.IndexOf(".");
-                            if (Intv != -1)
+                            string priceText = txtbidPrice.Text.Trim();
+                            int dotIndex = priceText.IndexOf(".");
+                            if (dotIndex != -1)
                             {
-                                string iStr2 = iStr.Substring(0, Intv); //取小数点左边的数
-                                string iStr3 = iStr;
-                                iStr3= iStr3.Replace(iStr2+".", ""); //取小数点右边的值
-                                if (iStr3.Length >2)
+                                string integerPart = priceText.Substring(0, dotIndex); //取小数点左边的数
+                                string fractionPart = priceText;
+                                fractionPart= fractionPart.Replace(integerPart+".", ""); //取小数点右边的值
+                                if (fractionPart.Length >2)
                                 {
-                                    iStr3= iStr3.Substring(0, 2);  //取小数点右边2位
+                                    fractionPart= fractionPart.Substring(0, 2);  //取小数点右边2位
                                 }
                                 // "12." has an empty fractional part, so only the integer part is
                                 // shown.
-                                if (iStr3 == null || iStr3 == "")
+                                if (fractionPart == null || fractionPart == "")
                                 {
-                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2));
+                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart));
                                 }
                                 else
                                 {
-                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + (iStr3.Length > 1 && iStr3[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
+                                    tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart)) + "点" + (fractionPart.Length > 1 && fractionPart[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(fractionPart));
                                 }
                             }
                             else
                             {
-                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(txtbidPrice.Text.ToString()));
+                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(txtbidPrice.Text));
                             }
                            
                         }
@@ -232,29 +232,29 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMake
                         basePrice = basePrice % 100;
                         try
                         {
-                            string iStr = tbNoTaxBidPrice.Text.ToString().Trim();
-                            int Intv = iStr.IndexOf(".");
-                            if (Intv != -1)
+                            string priceText = tbNoTaxBidPrice.Text.Trim();
+                            int dotIndex = priceText.IndexOf(".");
+                            if (dotIndex != -1)
                             {
-                                string iStr2 = iStr.Substring(0, Intv);   //取小数点左边的数
-                                string iStr3 = iStr;
-                                iStr3 = iStr3.Replace(iStr2 + ".", ""); //取小数点右边的值
-                                if (iStr3.Length > 2)
+                                string integerPart = priceText.Substring(0, dotIndex);   //取小数点左边的数
+                                string fractionPart = priceText;
+                                fractionPart = fractionPart.Replace(integerPart + ".", ""); //取小数点右边的值
+                                if (fractionPart.Length > 2)
                                 {
-                                    iStr3 = iStr3.Substring(0, 2);   //取小数点右边2位
+                                    fractionPart = fractionPart.Substring(0, 2);   //取小数点右边2位
                                 }
-                                if (iStr3 == null || iStr3 == "")
+                                if (fractionPart == null || fractionPart == "")
                                 {
-                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2));
+                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart));
                                 }
                                 else
                                 {
-                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr2)) + "点" + (iStr3.Length > 1 && iStr3[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(iStr3));
+                                    tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart)) + "点" + (fractionPart.Length > 1 && fractionPart[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(fractionPart));
                                 }
                             }
                             else
                             {
-                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(iStr));
+                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(priceText));
                             }
 
                         }

@@ -55,13 +55,11 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             {
                 // A code other than "0" is treated as no CA device present, and signing stops
                 // before any file is touched.
-                string aaa = SxCaService.vctkGetCertLists("1");
+                string certList = SxCaService.vctkGetCertLists("1");
 
-                JObject jbb = JObject.Parse(aaa);
+                JObject certListJson = JObject.Parse(certList);
 
-                string code = jbb["code"].ToString().Trim();
-
-                if (jbb["code"].ToString().Trim() != "0")
+                if (certListJson["code"].ToString().Trim() != "0")
                 {
                     MessageBox.Show("请插入CA！", "提示");
 
@@ -79,7 +77,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                     string signRes2 = "";
 
                     // The PIN box belongs to the UI thread, so it is read here, not in the tasks.
-                    string pin = ucFileSignBidFile.txtPinMa.Password.ToString();
+                    string pin = ucFileSignBidFile.txtPinMa.Password;
 
                     // Each file is signed in place: the same path is source and target.
                     Task task1 = new Task(() => { signRes1 = SxCaService.vctkAttachSignForFile(bidFilePath, bidFilePath, "", pin); });
@@ -95,20 +93,20 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                     // Each result is expected as JSON with a "data" field; a missing field throws
                     // and ends in the catch as a failed signing.
-                    JObject jbb1 = JObject.Parse(signRes1);
+                    JObject firstSignJson = JObject.Parse(signRes1);
 
-                    string signMessage1 = jbb1["data"].ToString();
+                    string signMessage1 = firstSignJson["data"].ToString();
 
 
-                    JObject jbb2 = JObject.Parse(signRes2);
+                    JObject secondSignJson = JObject.Parse(signRes2);
 
-                    string signMessage2 = jbb2["data"].ToString();
+                    string signMessage2 = secondSignJson["data"].ToString();
                     /// 调用CA插件 写入签章数据
                     if (signMessage1 != null && signMessage1 != "" && signMessage2 != null && signMessage2 != "")
                     {
                         string sn = "";
 
-                        string caSn = jbb["data"].ToString();
+                        string caSn = certListJson["data"].ToString();
 
                         string[] caArr = caSn.Split(',');
 

@@ -998,11 +998,11 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 isEncryptionBidFileCommand = false;//
                 isFileSignatureCommand = false;
                 isExportSignBidFileCommand = false;
-                var result1 = gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
+                var bidApply = gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
 
                 // Only bidState 0 or -1 lets the workflow buttons follow TenderFileState. Any
                 // other value shows the finished state and disables tender data setup.
-                if (result1.bidState == 0 || result1.bidState == -1)
+                if (bidApply.bidState == 0 || bidApply.bidState == -1)
                 {
 
                     makeBidFileStateDisplay.state = "打开投标文件";
@@ -1015,8 +1015,8 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                         case "2":
                             // At state 2, stamping is offered only once the price list has a
                             // bidPriceApuId; until then the user is asked to set the price.
-                            var result3 = gpWsBidPriceInfoDTO.GetModelBycbaId(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
-                            if (result3.bidPriceApuId != null)
+                            var priceInfo = gpWsBidPriceInfoDTO.GetModelBycbaId(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
+                            if (priceInfo.bidPriceApuId != null)
                             {
                                 makeBidFileStateDisplay.state = "盖章";
                                 isFileStampCommand = true;

@@ -148,58 +148,58 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
         {
             try
             {
-                UCEncryptionBidFile usercontrol = obj as UCEncryptionBidFile;
+                UCEncryptionBidFile ucEncryptionBidFile = obj as UCEncryptionBidFile;
                 bool isSuccess = false;
-                bool Isencrypt = false;
-                bool Isencrypt2 = false;
-                string strPdfPath;
+                bool isFirstEncrypted = false;
+                bool isSecondEncrypted = false;
+                string firstPdfPath;
                 #region 加密单信封
-                string MD5 = "";
-                string MD52 = "";
-                String strSignPassWord;
+                string firstMd5 = "";
+                string secondMd5 = "";
+                String secondPdfPath;
                 // Only key "-1" is handled, so any other selection does nothing.
                 switch (encryptionType.Key)
                 {
                     case "-1":
-                        bool Isinset = false;
+                        bool isInserted = false;
                         // The certificate list response is JSON. Any "code" other than "0" is
                         // taken to mean no CA key is inserted.
-                        string out1 = Services.SxCaService.vctkGetCertLists("1");
-                        Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(out1.ToString());
-                        if (o["code"].ToString().Trim() != "0")
+                        string certList = SxCaService.vctkGetCertLists("1");
+                        Newtonsoft.Json.Linq.JObject certListJson = Newtonsoft.Json.Linq.JObject.Parse(certList);
+                        if (certListJson["code"].ToString().Trim() != "0")
                         {
                             MessageBox.Show("请插入CA！", "提示");
 
                             return;
                         }
-                        Isinset = true;
-                        if (Isinset)
+                        isInserted = true;
+                        if (isInserted)
                         {
                             // Both signed bid PDFs must exist before encryption, which is why the
                             // message asks the user to stamp first.
                             if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel) && filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
                             {
-                                string out2 = Services.SxCaService.vctkGetCertInfo("EC", "", "", "", "", "1", "0");
-                                Newtonsoft.Json.Linq.JObject o1 = Newtonsoft.Json.Linq.JObject.Parse(out2.ToString());
-                                Newtonsoft.Json.Linq.JObject o2 = Newtonsoft.Json.Linq.JObject.Parse(o1["data"].ToString());
-                                strPdfPath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                                string certInfo = SxCaService.vctkGetCertInfo("EC", "", "", "", "", "1", "0");
+                                Newtonsoft.Json.Linq.JObject certInfoJson = Newtonsoft.Json.Linq.JObject.Parse(certInfo);
+                                Newtonsoft.Json.Linq.JObject certData = Newtonsoft.Json.Linq.JObject.Parse(certInfoJson["data"].ToString());
+                                firstPdfPath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
                                 // Each MD5 is taken before that file is encrypted, so the hashes
                                 // reported to the server are of the signed plaintext PDFs.
-                                MD5 = Encryption.GetMD5HashFromFile(strPdfPath);
+                                firstMd5 = Encryption.GetMD5HashFromFile(firstPdfPath);
                                 // Both files are encrypted to the same certificate serial number,
                                 // taken from the "data" object of the certificate info response.
-                                Isencrypt = Encryption.EncryptionFileBySXCA(strPdfPath, o2["strCertSN"].ToString());
-                                strSignPassWord = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
-                                MD52 = Encryption.GetMD5HashFromFile(strSignPassWord);
-                                Isencrypt2 = Encryption.EncryptionFileBySXCA(strSignPassWord, o2["strCertSN"].ToString());
-                                if (Isencrypt && Isencrypt2)
+                                isFirstEncrypted = Encryption.EncryptionFileBySXCA(firstPdfPath, certData["strCertSN"].ToString());
+                                secondPdfPath = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                                secondMd5 = Encryption.GetMD5HashFromFile(secondPdfPath);
+                                isSecondEncrypted = Encryption.EncryptionFileBySXCA(secondPdfPath, certData["strCertSN"].ToString());
+                                if (isFirstEncrypted && isSecondEncrypted)
                                 {
-                                    string Link_MAC_IP = SystemInfo.getMacAddr_Local();
-                                    string IPCode = SystemInfo.GetExtranetIp();
+                                    string macAddress = SystemInfo.getMacAddr_Local();
+                                    string ip = SystemInfo.GetExtranetIp();
                                     // The server is told about the encryption only when both files
                                     // were encrypted. State 5 is sent here and also stored locally
                                     // on success.
-                                    bool success = gpWsBidFileMakeQueryBO.SetEncryptionMethod(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, 5, MD5, MD52, o2["strCertSN"].ToString(), IPCode, Link_MAC_IP);
+                                    bool success = gpWsBidFileMakeQueryBO.SetEncryptionMethod(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, 5, firstMd5, secondMd5, certData["strCertSN"].ToString(), ip, macAddress);
                                     if (success)
                                     {
                                         CommonAttributes.TenderFileState = 5;
@@ -229,7 +229,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 // open so the user can retry.
                 if (isSuccess)
                 {
-                    usercontrol.Close();
+                    ucEncryptionBidFile.Close();
                 }
             }
             catch (Exception err)

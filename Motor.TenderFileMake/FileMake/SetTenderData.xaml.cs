@@ -56,33 +56,33 @@ namespace Motor.TenderFileMake.FileMake
                 // Rate mode shows the entered text as "百分之" plus the integer part, and "点" plus at
                 // most two decimal digits. Any conversion failure blanks the label.
                 case "113239029851398143"://费率
-                    dmKey = dmKey % (decimal)100;
+                    dmKey = dmKey % 100;
                     try
                     {
-                        string str = txtbidPrice.Text.ToString().Trim(); ;
-                        int X = str.IndexOf(".");
-                        if (X != -1)
+                        string priceText = txtbidPrice.Text.Trim();
+                        int dotIndex = priceText.IndexOf(".");
+                        if (dotIndex != -1)
                         {
-                            string intL = str.Substring(0, X);
+                            string integerPart = priceText.Substring(0, dotIndex);
                             // Removes the integer part and the dot from the text, so "12.345"
                             // leaves "345", which is cut to "34" below.
-                            string datiper = str.Replace(intL + ".", "");
-                            if (datiper.Length > 2)
+                            string fractionPart = priceText.Replace(integerPart + ".", "");
+                            if (fractionPart.Length > 2)
                             {//超过2位小数则截取
-                                datiper = datiper.Substring(0, 2);
+                                fractionPart = fractionPart.Substring(0, 2);
                             }
-                            if (datiper == null || datiper == "")
+                            if (fractionPart == null || fractionPart == "")
                             {
-                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL));
+                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart));
                             }
                             else
                             {
-                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + (datiper.Length > 1 && datiper[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(datiper));
+                                tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart)) + "点" + (fractionPart.Length > 1 && fractionPart[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(fractionPart));
                             }
                         }
                         else
                         {
-                            tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(txtbidPrice.Text.ToString()));
+                            tbRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(txtbidPrice.Text));
                         }
                     }
                     catch (System.Exception ex)
@@ -93,7 +93,7 @@ namespace Motor.TenderFileMake.FileMake
                 // Wan-yuan mode scales by 10000 before conversion, so 1.5 is written as the words
                 // for 15000 yuan.
                 case "113239029851398142"://专文-万元
-                    dmKey = dmKey * (decimal)10000;
+                    dmKey = dmKey * 10000;
                     try
                     {
                         tbRMBUpper.Text = Utils.CmycurD(dmKey);
@@ -223,31 +223,31 @@ namespace Motor.TenderFileMake.FileMake
             switch (bidPriceApuId.SelectedValue.ToString())
             {
                 case "113239029851398143"://费率
-                    dmKey = dmKey % (decimal)100;
+                    dmKey = dmKey % 100;
                     try
                     {
-                        string str = tbNoTaxBidPrice.Text.ToString().Trim(); ;
-                        int X = str.IndexOf(".");
-                        if (X != -1)
+                        string priceText = tbNoTaxBidPrice.Text.Trim();
+                        int dotIndex = priceText.IndexOf(".");
+                        if (dotIndex != -1)
                         {
-                            string intL = str.Substring(0, X);
-                            string datiper = str.Replace(intL + ".", "");
-                            if (datiper.Length > 2)
+                            string integerPart = priceText.Substring(0, dotIndex);
+                            string fractionPart = priceText.Replace(integerPart + ".", "");
+                            if (fractionPart.Length > 2)
                             {//超过2位小数则截取
-                                datiper = datiper.Substring(0, 2);
+                                fractionPart = fractionPart.Substring(0, 2);
                             }
-                            if (datiper == null || datiper == "")
+                            if (fractionPart == null || fractionPart == "")
                             {
-                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL));
+                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart));
                             }
                             else
                             {
-                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(intL)) + "点" + (datiper.Length > 1 && datiper[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(datiper));
+                                tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(integerPart)) + "点" + (fractionPart.Length > 1 && fractionPart[0] == '0' ? "零" : "") + Utils.ToChineseNumber(Convert.ToInt64(fractionPart));
                             }
                         }
                         else
                         {
-                            tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(str));
+                            tbNoTaxRMBUpper.Text = "百分之" + Utils.ToChineseNumber(Convert.ToInt64(priceText));
                         }
                     }
                     catch (System.Exception ex)
@@ -256,7 +256,7 @@ namespace Motor.TenderFileMake.FileMake
                     }
                     break;
                 case "113239029851398142"://专文-万元
-                    dmKey = dmKey * (decimal)10000;
+                    dmKey = dmKey * 10000;
                     try
                     {
                         tbNoTaxRMBUpper.Text = Utils.CmycurD(dmKey);

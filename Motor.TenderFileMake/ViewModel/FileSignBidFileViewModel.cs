@@ -37,7 +37,7 @@ namespace Motor.TenderFileMake.ViewModel
             UCFileSignBidFile ucFileSignBidFile = obj as UCFileSignBidFile;
             string bidFilePath = filePathManager.GetBidFilePdfPath(CommonAttributes.parmaterModel);
             // The PIN box belongs to the UI thread, so it is read before the work leaves it.
-            string pin = ucFileSignBidFile.txtPinMa.Password.ToString();
+            string pin = ucFileSignBidFile.txtPinMa.Password;
             // The CA calls run on a pool thread so the dialog stays responsive; every message and
             // window action inside must go through the dispatcher.
             ThreadPool.QueueUserWorkItem(q =>
@@ -48,9 +48,8 @@ namespace Motor.TenderFileMake.ViewModel
                     // The signature is attempted only when the certificate query returns code "0";
                     // any other code means no usable CA and the method stops here.
                     string certInfo = SxCaService.vctkGetCertLists("1");
-                    JObject jObect1 = JObject.Parse(certInfo);
-                    string certCode = jObect1["code"].ToString().Trim();
-                    if (jObect1["code"].ToString().Trim() != "0")
+                    JObject certInfoJson = JObject.Parse(certInfo);
+                    if (certInfoJson["code"].ToString().Trim() != "0")
                     {
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
@@ -75,14 +74,14 @@ namespace Motor.TenderFileMake.ViewModel
                         // and colons, so a field containing "sn" that appears later overwrites an
                         // earlier match, and a value that itself contains a colon is cut at the
                         // first one.
-                        var certInfos = jObect1["data"].ToString().Split(',');
+                        var certInfos = certInfoJson["data"].ToString().Split(',');
                         foreach (var item in certInfos)
                         {
                             if (item.IndexOf("sn") != -1)
                             {
-                                var item1 = item.Replace("\"", "");
-                                var item2 = item1.Split(':');
-                                CASn = item2[1];
+                                var unquotedItem = item.Replace("\"", "");
+                                var keyAndValue = unquotedItem.Split(':');
+                                CASn = keyAndValue[1];
                             }
                         }
                         //签名成功

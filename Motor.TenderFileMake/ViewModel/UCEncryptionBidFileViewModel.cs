@@ -143,27 +143,27 @@ namespace Motor.TenderFileMake.ViewModel
             try
             {
                 var ucEncryptionBidFile = obj as UCEncryptionBidFile;
-                bool flag = false;//加密成功状态
-                bool flag1 = false;//加密状态
+                bool isSuccess = false;//加密成功状态
+                bool isEncrypted = false;//加密状态
                 string hashValue = "";
-                // Only the CA key "-1" is handled; any other key leaves flag false and the window
+                // Only the CA key "-1" is handled; any other key leaves isSuccess false and the window
                 // open without a message.
                 switch (encryptionType.Key)
                 {
                     case "-1"://CA
-                        bool falg = false;
-                        String certj = SxCaService.vctkGetCertLists("1");
-                        JObject jsonObj1 = JObject.Parse(certj.ToString());
+                        bool isInserted = false;
+                        String certList = SxCaService.vctkGetCertLists("1");
+                        JObject certListJson = JObject.Parse(certList);
                         // A code other than "0" from the certificate list is taken to mean no CA
                         // key is inserted.
-                        if (jsonObj1["code"].ToString().Trim() != "0")
+                        if (certListJson["code"].ToString().Trim() != "0")
                         {
                             MessageBox.Show("请插入CA！", "提示");
                             return;
                         }
-                        falg = true;
+                        isInserted = true;
 
-                        if (falg)
+                        if (isInserted)
                         {
                             // Encryption needs the sealed PDF from the seal window; its MD5 is
                             // taken before encrypting so the server gets the hash of the sealed
@@ -173,13 +173,13 @@ namespace Motor.TenderFileMake.ViewModel
                                 string path = filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel);
                                 hashValue =Encryption.GetMD5HashFromFile(path);
                                 string cert = SxCaService.vctkGetCertInfo("EC", "", "", "", "", "1", "0");
-                                JObject jsonObj = JObject.Parse(cert.ToString());
+                                JObject jsonObj = JObject.Parse(cert);
                                 JObject jsonData = JObject.Parse(jsonObj["data"].ToString());
                                 // The certificate serial number from the CA info is used both to
                                 // encrypt the file and in the report to the server.
-                                flag1 = Encryption.EncryptionFileBySXCA(path,
+                                isEncrypted = Encryption.EncryptionFileBySXCA(path,
                                     jsonData["strCertSN"].ToString());
-                                if (flag1)
+                                if (isEncrypted)
                                 {
                                     string macAddress = SystemInfo.getMacAddr_Local();
                                     string IP = SystemInfo.GetExtranetIp();
@@ -187,12 +187,12 @@ namespace Motor.TenderFileMake.ViewModel
                                     // only after the server accepts the report; if the server
                                     // refuses, the file is encrypted locally but the state is
                                     // unchanged.
-                                    bool falg1 = gpWsBidFileMakeQueryBO.SetEncryptionMethod(CommonAttributes.userLogin.token,
+                                    bool success = gpWsBidFileMakeQueryBO.SetEncryptionMethod(CommonAttributes.userLogin.token,
                                         CommonAttributes.parmaterModel.gbaId.Value, 5, hashValue, "", jsonData["strCertSN"].ToString(),IP, macAddress);
-                                    if (falg1)
+                                    if (success)
                                     {
                                         CommonAttributes.TenderFileState = 5;
-                                        flag = true;
+                                        isSuccess = true;
                                         MessageBox.Show("加密成功！", "提示");
                                     }
                                     else
@@ -216,7 +216,7 @@ namespace Motor.TenderFileMake.ViewModel
                         break;
                 }
                 // The window closes only on full success, so the user can retry after any failure.
-                if (flag)
+                if (isSuccess)
                 {
                     ucEncryptionBidFile.Close();
                 }
