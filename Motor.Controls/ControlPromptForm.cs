@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-namespace Motor.Controls._Core_
+namespace Motor.Controls
 {
     /// <summary>
     /// 提示框:显示一段提示,数秒后自行关闭

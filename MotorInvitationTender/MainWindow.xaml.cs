@@ -117,7 +117,7 @@ namespace MotorTender {
                         btnNetwork.Foreground = new SolidColorBrush(System.Windows.Media.Colors.Red);
                         btnNetwork.ToolTip = "网络连接中断,请检查本机网络连接...";
                         if (countDown == 0) {
-                            Motor.Controls._Core_.ControlPromptForm.ShowPrompForm("网络连接中断,请检查本机网络连接...");
+                            ControlPromptForm.ShowPrompForm("网络连接中断,请检查本机网络连接...");
                             countDown = 15;
                         }
                     }));
@@ -160,8 +160,8 @@ namespace MotorTender {
             System.Windows.Forms.MenuItem exit = new System.Windows.Forms.MenuItem("退出系统");
             exit.Click += new EventHandler(exit_Click);
             //关联托盘控件
-            System.Windows.Forms.MenuItem[] childen = new System.Windows.Forms.MenuItem[] { exit };
-            notifyIcon.ContextMenu = new System.Windows.Forms.ContextMenu(childen);
+            System.Windows.Forms.MenuItem[] children = new System.Windows.Forms.MenuItem[] { exit };
+            notifyIcon.ContextMenu = new System.Windows.Forms.ContextMenu(children);
             this.StateChanged += SysTray_StateChanged;
         }
         /// <summary>
@@ -256,9 +256,9 @@ namespace MotorTender {
                     if (vNewVersion > vNowVersion) {
                         ThreadPool.QueueUserWorkItem((o) => {
                             string _UpdateDir = AppDomain.CurrentDomain.BaseDirectory;
-                            string[] argumentArrStrSrouce = new string[4] { "2", System.Web.HttpUtility.UrlEncode("http://" + ConfigurationManager.AppSettings["webAddress"]), System.Web.HttpUtility.UrlEncode(SelectedPath), "MotorInvitationTender" };
+                            string[] updaterArguments = new string[4] { "2", System.Web.HttpUtility.UrlEncode("http://" + ConfigurationManager.AppSettings["webAddress"]), System.Web.HttpUtility.UrlEncode(SelectedPath), "MotorInvitationTender" };
                             string argumentStrList = "";
-                            foreach (string argument in argumentArrStrSrouce) {
+                            foreach (string argument in updaterArguments) {
                                 argumentStrList = argumentStrList + argument + " ";
                             }
                             argumentStrList = argumentStrList.Trim();
@@ -271,9 +271,8 @@ namespace MotorTender {
                             psi.Arguments = argumentStrList;
                             psi.FileName = _UpdateDir + "UpdateDir\\AutoUpdater.exe";
                             System.Windows.Application.Current.Dispatcher.Invoke(new System.Action(() => {
-                                System.Diagnostics.Process proc = System.Diagnostics.Process.Start(psi);
+                                System.Diagnostics.Process.Start(psi);
                                 //退出登陆系统
-                                UserLogin _userLogin = new UserLogin();
                                 System.Environment.Exit(0);
                             }));
                      
