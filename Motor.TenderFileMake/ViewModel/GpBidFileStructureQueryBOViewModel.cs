@@ -507,10 +507,10 @@ namespace Motor.TenderFileMake.ViewModel
                 this.isFileSignatureCommand = false;
                 this.isExportSignBidFileCommand = false;
 
-                Motor.Model.GpWsBidApplyMakeBidFileQueryBO gpWsBidFileMakeQueryBO = this.gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
+                Motor.Model.GpWsBidApplyMakeBidFileQueryBO bidApply = this.gpWsBidFileMakeQueryBO.GetModel(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
                 // Only bid states 0 and -1 allow editing; any other state shows the finished label
                 // and keeps every step disabled.
-                if (gpWsBidFileMakeQueryBO.bidState == 0 || gpWsBidFileMakeQueryBO.bidState == -1)
+                if (bidApply.bidState == 0 || bidApply.bidState == -1)
                 {
                     _makeBidFileStateDisplay.state = "打开投标文件";
                     // All step flags are reset above, so only the flag for the current state is
@@ -523,8 +523,8 @@ namespace Motor.TenderFileMake.ViewModel
                         case "2":
                             // In state 2 stamping waits for a saved price, shown by a non-null
                             // bidPriceApuId; until then the label asks the user to set the price.
-                            Motor.Model.GpWsBidPriceInfoDTO gpWsBidPriceInfoDTO = this.gpWsBidPriceInfoDTO.GetModelBycbaId(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
-                            if (gpWsBidPriceInfoDTO.bidPriceApuId != null)
+                            Motor.Model.GpWsBidPriceInfoDTO priceInfo = this.gpWsBidPriceInfoDTO.GetModelBycbaId(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
+                            if (priceInfo.bidPriceApuId != null)
                             {
                                 _makeBidFileStateDisplay.state = "盖章";
                                 this.isFileStampCommand = true;
