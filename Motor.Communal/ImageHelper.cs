@@ -178,7 +178,7 @@ namespace Motor.Communal
         /// </summary>
         /// <param name="path">图片路径</param>
         /// <returns>位图</returns>
-        public static Bitmap FormFile(string path)
+        public static Bitmap FromFile(string path)
         {
             if (!File.Exists(path))
             {

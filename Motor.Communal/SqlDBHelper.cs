@@ -119,7 +119,7 @@ namespace Motor.Communal
         }
         public static int ExecuteNonQuery(SqlConnection conn, string commandText)
         {
-            return ExecuteNonQuery(conn, commandText, null); ;
+            return ExecuteNonQuery(conn, commandText, null);
         }
         /// <summary>
         /// 还回一个数据集（DataTable）

@@ -23,8 +23,8 @@ namespace Motor.TenderFileMake.ViewModel
         /// </summary>
         public FileSignBidFileViewModel()
         {
-            this.FileSignCommand = new RelayCommand<object>(this.FileSign); ;
-            this.CloseWindowCommand = new RelayCommand<object>(this.CloseWindow); ;
+            this.FileSignCommand = new RelayCommand<object>(this.FileSign);
+            this.CloseWindowCommand = new RelayCommand<object>(this.CloseWindow);
         }
 
 

@@ -44,13 +44,13 @@ namespace Motor.TenderFileMake.ViewModel
             this.ucTenderFileTemplate = ucTenderFileTemplate;
             this.axHWPostil = control;
             this.visibilityPDFControl = Visibility.Visible;
-            this.InitializeCommand = new RelayCommand(this.Initialize); ;
-            this.OpenTenderFileCommand = new RelayCommand(this.OpenTenderFile); ;
-            this.EncryptionBidFileCommand = new RelayCommand(this.EncryptionBidFile); ;
-            this.FileStampCommand = new RelayCommand(this.FileStamp); ;
-            this.FileSignCommand = new RelayCommand(this.FileSign); ;
-            this.ExportSignBidFileCommand = new RelayCommand(this.ExportSignBidFile); ;
-            this.SetTenderDataCommand = new RelayCommand(this.SetTenderData); ;
+            this.InitializeCommand = new RelayCommand(this.Initialize);
+            this.OpenTenderFileCommand = new RelayCommand(this.OpenTenderFile);
+            this.EncryptionBidFileCommand = new RelayCommand(this.EncryptionBidFile);
+            this.FileStampCommand = new RelayCommand(this.FileStamp);
+            this.FileSignCommand = new RelayCommand(this.FileSign);
+            this.ExportSignBidFileCommand = new RelayCommand(this.ExportSignBidFile);
+            this.SetTenderDataCommand = new RelayCommand(this.SetTenderData);
             this.BidFileRelationCommand = new RelayCommand<object>(this.BidFileRelation);
         }
 
