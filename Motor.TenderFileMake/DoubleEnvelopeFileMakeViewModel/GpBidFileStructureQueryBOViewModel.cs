@@ -584,7 +584,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             }
 
             // The whole shared list is rewritten to the relation file after every link, replacing
-            // its previous contents. The export later moves this file into the zip.
+            // its previous contents. The export later copies this file into the zip.
             var relationArray = JArray.FromObject(CommonAttributes.evalList);
             File.WriteAllText(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), relationArray.ToString());
 
@@ -611,12 +611,11 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             try
             {
                 bool isCaExist = false; //CA是否存在
-                string result = SxCaService.vctkGetCertLists("1");
-                var Jsonresult = JObject.Parse(result);
-                string strCode = Jsonresult["code"].ToString().Trim();
+                string certList = SxCaService.vctkGetCertLists("1");
+                var certListJson = JObject.Parse(certList);
                 // A code of "0" from the certificate list means a CA is present. Any other code
                 // stops the stamping before the seal window opens.
-                if (Jsonresult["code"].ToString().Trim() != "0")
+                if (certListJson["code"].ToString().Trim() != "0")
                 {
                     MessageBox.Show("请插入CA！", "提示");
                     return;
@@ -628,9 +627,9 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                     {
                         // The second argument selects which envelope is sealed; it is 1 here and 2
                         // for the second file.
-                        var isSealed = new SXCASeal(FirstFilePath, 1);
-                        isSealed.ShowDialog();
-                        if (isSealed.DialogResult == true)
+                        var sealWindow = new SXCASeal(FirstFilePath, 1);
+                        sealWindow.ShowDialog();
+                        if (sealWindow.DialogResult == true)
                         {
                             // caType 0 marks that the last seal used this CA path.
                             // EncryptionBidFile reloads the signed view only for this value.
@@ -638,13 +637,13 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                             visibilityPDFControl = Visibility.Visible;
 
 
-                            var FirstFileSignv = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                            var FirstSignFilePath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
                             // The signed file exists only if sealing wrote it. The copy to the
                             // view path is what ShowFirstBidFile prefers on later switches.
                             if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel))
                             {
                                 var FirstViewPath = filePathManager.GetFirstSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
-                                File.Copy(FirstFileSignv, FirstViewPath, true); //如果上传了相同的文件将会替换
+                                File.Copy(FirstSignFilePath, FirstViewPath, true); //如果上传了相同的文件将会替换
                                 CommonAttributes.isFirstBidFileSignState = true;
                                 // State 3 is set only after both envelopes carry their signed
                                 // flag, so sealing one file alone never advances the workflow.
@@ -656,7 +655,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                                 if (isShowFirstBidFile)
                                 {
-                                    axHWPostil.LoadFile(FirstFileSignv);
+                                    axHWPostil.LoadFile(FirstSignFilePath);
                                 }
                             }
                             else
@@ -695,10 +694,9 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
             try
             {
                 bool isCaExist = false; //CA是否存在
-                string result = SxCaService.vctkGetCertLists("1");
-                var Jsonresult = JObject.Parse(result);
-                string strCode = Jsonresult["code"].ToString().Trim();
-                if (Jsonresult["code"].ToString().Trim() != "0")
+                string certList = SxCaService.vctkGetCertLists("1");
+                var certListJson = JObject.Parse(certList);
+                if (certListJson["code"].ToString().Trim() != "0")
                 {
                     MessageBox.Show("请插入CA！", "提示");
                     return;
@@ -708,18 +706,18 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 {
                     Application.Current.Dispatcher.Invoke(new Action(delegate
                     {
-                        var isSealed = new SXCASeal(SecondFilePath, 2);
-                        isSealed.ShowDialog();
-                        if (isSealed.DialogResult == true)
+                        var sealWindow = new SXCASeal(SecondFilePath, 2);
+                        sealWindow.ShowDialog();
+                        if (sealWindow.DialogResult == true)
                         {
                             caType = 0;
                             visibilityPDFControl = Visibility.Visible;
 
                             if (filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
                             {
-                                var SecondFileSign = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                                var SecondSignFilePath = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
                                 var SecondViewPath = filePathManager.GetSecondSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
-                                File.Copy(SecondFileSign, SecondViewPath, true); //如果上传了相同的文件将会替换
+                                File.Copy(SecondSignFilePath, SecondViewPath, true); //如果上传了相同的文件将会替换
                                 CommonAttributes.isSecondBidFileSignState = true;
                                 if (CommonAttributes.isFirstBidFileSignState && CommonAttributes.isSecondBidFileSignState)
                                 {
@@ -729,7 +727,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
 
                                 if (isShowSecondBidFile)
                                 {
-                                    axHWPostil.LoadFile(SecondFileSign);
+                                    axHWPostil.LoadFile(SecondSignFilePath);
                                 }
                             }
                             else
@@ -859,24 +857,24 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 try
                 {
                     // 根据标包id获取投标报价信息，判断用户是否选择了投标报价一览表
-                    var gpWsBidPriceInfoDTO = this.gpWsBidPriceInfoDTO.GetModelBycbaId(
+                    var priceInfo = this.gpWsBidPriceInfoDTO.GetModelBycbaId(
                         CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value);
                     // Upload requires a chosen price list, identified by a bidPriceApuId on the
                     // package's price info.
-                    if (gpWsBidPriceInfoDTO.bidPriceApuId != null)
+                    if (priceInfo.bidPriceApuId != null)
                     {
-                        var pdfPath1 = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                        var secondSignFilePath = filePathManager.GetSecondSignBidFilePdfPath(CommonAttributes.parmaterModel);
 
-                        var BidfilePath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
+                        var firstSignFilePath = filePathManager.GetFirstSignBidFilePdfPath(CommonAttributes.parmaterModel);
                         if (filePathManager.ExistFirstSignBidFilePdfPath(CommonAttributes.parmaterModel) && filePathManager.ExistSecondSignBidFilePdfPath(CommonAttributes.parmaterModel))
                         {
                             // The first envelope's sealed file is uploaded first, and the second
                             // envelope's only if that succeeds, so a failed first upload never sends the second.
-                            bool isUploaded = uploadFile.UploadBidFile(CommonAttributes.userLogin.token,  CommonAttributes.parmaterModel.gbaId.Value, BidfilePath);
+                            bool isUploaded = uploadFile.UploadBidFile(CommonAttributes.userLogin.token,  CommonAttributes.parmaterModel.gbaId.Value, firstSignFilePath);
 
                             if (isUploaded == true)
                             {
-                                isUploaded = uploadFile.UploadTenderPDFFile(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, pdfPath1);
+                                isUploaded = uploadFile.UploadTenderPDFFile(CommonAttributes.userLogin.token, CommonAttributes.parmaterModel.gbaId.Value, secondSignFilePath);
                                 if (isUploaded == true)
                                 {
                                     Application.Current.Dispatcher.Invoke(new Action(delegate
@@ -948,7 +946,7 @@ namespace Motor.TenderFileMake.DoubleEnvelopeFileMakeViewModel
                 string localFilePath = sfd.FileName;
 
                 #region 文件打包
-                // The zip source folder is created on first export, because the moves below need
+                // The zip source folder is created on first export, because the copies below need
                 // it to exist.
                 if (!filePathManager.ExistsZipPath(CommonAttributes.parmaterModel))
                 {

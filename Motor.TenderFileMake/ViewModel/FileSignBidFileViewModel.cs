@@ -47,9 +47,9 @@ namespace Motor.TenderFileMake.ViewModel
                     #region CA验证
                     // The signature is attempted only when the certificate query returns code "0";
                     // any other code means no usable CA and the method stops here.
-                    string certInfo = SxCaService.vctkGetCertLists("1");
-                    JObject certInfoJson = JObject.Parse(certInfo);
-                    if (certInfoJson["code"].ToString().Trim() != "0")
+                    string certList = SxCaService.vctkGetCertLists("1");
+                    JObject certListJson = JObject.Parse(certList);
+                    if (certListJson["code"].ToString().Trim() != "0")
                     {
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
@@ -74,7 +74,7 @@ namespace Motor.TenderFileMake.ViewModel
                         // and colons, so a field containing "sn" that appears later overwrites an
                         // earlier match, and a value that itself contains a colon is cut at the
                         // first one.
-                        var certInfos = certInfoJson["data"].ToString().Split(',');
+                        var certInfos = certListJson["data"].ToString().Split(',');
                         foreach (var item in certInfos)
                         {
                             if (item.IndexOf("sn") != -1)

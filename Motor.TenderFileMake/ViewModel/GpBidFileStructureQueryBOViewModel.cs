@@ -317,7 +317,7 @@ namespace Motor.TenderFileMake.ViewModel
                 InitializeButton();
             }
             // The whole list is rewritten after each link so the relation file always holds the
-            // latest pages; the export later moves this file into the package.
+            // latest pages; the export later copies this file into the package.
             JArray ja = JArray.FromObject(CommonAttributes.evalList);
             File.WriteAllText(filePathManager.GetRelationFilePath(CommonAttributes.parmaterModel), ja.ToString());
         }
@@ -345,13 +345,12 @@ namespace Motor.TenderFileMake.ViewModel
                 try
                 {
                     #region SX印章验证
-                    bool isTrue = false;
+                    bool isCaExist = false;
 
                     #region CA验证
-                    string certInfo = SxCaService.vctkGetCertLists("1");
-                    JObject jObect1 = JObject.Parse(certInfo);
-                    string certCode = jObect1["code"].ToString().Trim();
-                    if (jObect1["code"].ToString().Trim() != "0")
+                    string certList = SxCaService.vctkGetCertLists("1");
+                    JObject certListJson = JObject.Parse(certList);
+                    if (certListJson["code"].ToString().Trim() != "0")
                     {
                         this.visibilityLoadingWait = Visibility.Collapsed;
                         this.visibilityPDFControl = Visibility.Visible;
@@ -359,10 +358,10 @@ namespace Motor.TenderFileMake.ViewModel
                         return;
                     }
                     #endregion
-                    isTrue = true;
+                    isCaExist = true;
                     #endregion
 
-                    if (isTrue)
+                    if (isCaExist)
                     {
                         Application.Current.Dispatcher.Invoke(new Action(() =>
                         {
@@ -376,8 +375,8 @@ namespace Motor.TenderFileMake.ViewModel
                             {
                                 string signBidFilePdfPath = filePathManager.GetSignBidFilePdfPath(CommonAttributes.parmaterModel);
                                 string bidFileViewPdfPath = filePathManager.GetSignBidFileViewPdfPath(CommonAttributes.parmaterModel);
-                                // A viewing copy of the stamped PDF is kept because the export
-                                // moves the stamped file itself away.
+                                // A viewing copy of the stamped PDF is kept apart from the stamped
+                                // file that the export packs.
                                 File.Copy(signBidFilePdfPath, bidFileViewPdfPath, true);
                                 InitializeButton();
                                 axHWPostil.LoadFile(signBidFilePdfPath);
