@@ -55,7 +55,7 @@ namespace MotorTender {
                 //唯一登陆主机
                 StartWebSocket();
 
-                this.cc.Visibility = Visibility.Collapsed;
+                this.MainLoadingWait.Visibility = Visibility.Collapsed;
             } catch (Exception ex) {
                 HandleException.GetInstance().WriteError(ex);
             }
@@ -216,8 +216,8 @@ namespace MotorTender {
                 MessageBoxResult dr = System.Windows.MessageBox.Show("确定退出系统!", "关闭提示", MessageBoxButton.OKCancel,MessageBoxImage.Question);
                 
                 if (dr == MessageBoxResult.OK) {
-                    UserLogin _userLogin = new UserLogin();
-                    _userLogin.SignOut(CommonAttributes.userLogin.token);
+                    UserLogin userLogin = new UserLogin();
+                    userLogin.SignOut(CommonAttributes.userLogin.token);
                     System.Windows.Application.Current.Shutdown();
                 } else {
                     e.Cancel = true;
@@ -255,7 +255,7 @@ namespace MotorTender {
                     Version vNowVersion = new Version(nowVersion);
                     if (vNewVersion > vNowVersion) {
                         ThreadPool.QueueUserWorkItem((o) => {
-                            string _UpdateDir = AppDomain.CurrentDomain.BaseDirectory;
+                            string UpdateToolAddress = AppDomain.CurrentDomain.BaseDirectory;
                             string[] updaterArguments = new string[4] { "2", System.Web.HttpUtility.UrlEncode("http://" + ConfigurationManager.AppSettings["webAddress"]), System.Web.HttpUtility.UrlEncode(SelectedPath), "MotorInvitationTender" };
                             string argumentStrList = "";
                             foreach (string argument in updaterArguments) {
@@ -269,7 +269,7 @@ namespace MotorTender {
                             psi.RedirectStandardError = true;
                             psi.CreateNoWindow = true;
                             psi.Arguments = argumentStrList;
-                            psi.FileName = _UpdateDir + "UpdateDir\\AutoUpdater.exe";
+                            psi.FileName = UpdateToolAddress + "UpdateDir\\AutoUpdater.exe";
                             System.Windows.Application.Current.Dispatcher.Invoke(new System.Action(() => {
                                 System.Diagnostics.Process.Start(psi);
                                 //退出登陆系统
