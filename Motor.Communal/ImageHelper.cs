@@ -498,7 +498,6 @@ namespace Motor.Communal
                 //保存图像
                 bitmap.Save(memoryStream, myImageCodecInfo, myEncoderParameters);
                 return new Bitmap(memoryStream);
-
             }
             catch (Exception ex)
             {

@@ -374,7 +374,6 @@ namespace Motor.Communal
             var milliseconds = (intPart * 1000ul + (fractPart * 1000) / 0x100000000ul);
 
             DateTime dt = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(milliseconds);
-
             // The UTC result is converted to the machine's local time zone.
             return dt.ToLocalTime();
         }

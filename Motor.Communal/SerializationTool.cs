@@ -259,8 +259,7 @@ namespace Motor.Communal
         /// </summary>
         /// <param name="xmlBuffer">Xml数据</param>
         /// <returns>解密后的Xml数据</returns>
-        public static byte[] XmlBufferDecrypt(
-byte[] xmlBuffer, Type type, bool isEncryptioned = true)
+        public static byte[] XmlBufferDecrypt(byte[] xmlBuffer, Type type, bool isEncryptioned = true)
         {
             // Returns the plain XML bytes without deserializing them.
             if (xmlBuffer == null)
